@@ -1,0 +1,234 @@
+using IDAL;
+using Model;
+using StructSerializer;
+using System;
+using System.IO;
+using PelbeRo;
+using System.Configuration;
+using System.Reflection;
+using DALFactory;
+
+namespace FileReadWriterDAL
+{
+    public class Vector_5_18 : IVector_5_18
+    {
+        private string FILE_PATH;
+        private string WD;
+
+
+        int bz = 0;
+        public int INDEX_POSITION
+        {
+            get
+            {
+                return bz;
+            }
+            set { bz = value; }
+        }
+
+        public Vector_5_18()
+        {
+            INDEX_POSITION = -1;
+
+            try
+            {
+                FILE_PATH = (ConfigurationManager.AppSettings["Vector18"])?.ToString();
+            }
+            catch
+            {
+                FILE_PATH = null;
+            }
+
+            try
+            {
+                WD = (ConfigurationManager.AppSettings["WorkingDirectory"])?.ToString();
+            }
+            catch
+            {
+                WD = null;
+            }
+        }
+
+        /// <summary>
+        /// Get Vector_5_18 class.
+        /// Method can be called directly , if path is not passed , the path from application config will be used,
+        /// but if the path is pased then the file must exist at the path else error will be returned
+        /// </summary>
+        /// <param name="Err"> string Err , for storing error if any</param>
+        /// <param name="FP">string FP , user can pass file path or directory path , if it is wrong the error is returned in Err</param>
+        public VectorInfo_5_18 GetVector_5_18(out string Err, string FP = null)
+        {
+            Err = "";
+            if (FP != null)
+            {
+                try
+                {
+                    GetFilePath(FP, out Err);
+                }
+                catch (Exception E)
+                {
+                    Err = E.Message;
+                    FILE_PATH = null;
+                }
+            }
+            else
+            {
+                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+            }
+
+            if (String.IsNullOrEmpty(FILE_PATH))
+            {
+                Err = "ERROR: Path to File not found...";
+                return null;
+            }
+            HeaderInfo H = new HeaderInfo();
+            GenericData GD = new GenericData();
+            Type T18 = null;
+            Assembly Ass = DataAccess.GetAssemblyTypeVector18(out T18);
+            if (String.IsNullOrEmpty(FILE_PATH) || T18 == null) return null;
+
+            var Nh = GD.GET_OBJECT<VectorInfo_5_18>(T18, FILE_PATH, out Err);
+            if (Nh != null && H != null)
+            {
+                Nh.header = H;
+                return Nh;
+            }
+            else return null;
+        }
+
+        /// <summary>
+        /// Method will set the file path from the passed file or directory path
+        /// </summary>
+        /// <param name="FP">file path or directory path</param>
+        /// <param name="Err">error if any</param>
+        private void GetFilePath(string FP, out string Err)
+        {
+            Err = "";
+            if (!String.IsNullOrEmpty(FP))
+            {
+                FileAttributes? FA = null;
+                try
+                {
+                    FA = File.GetAttributes(FP);
+                }
+                catch
+                {
+                    FA = null;
+                }
+
+                if (!(FA.HasValue && (FA?.HasFlag(FileAttributes.Directory) == true || String.IsNullOrEmpty(Path.GetFileName(FP)))))
+                {
+                    FILE_PATH = FP;
+                }
+                else
+                {
+                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_PATH) && !String.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                    {
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    }
+                    else
+                    {
+                        FILE_PATH = Path.Combine(FP, "Data.txt");
+                    }
+                }
+            }
+        }
+
+        public bool WriteToVectorInfo_5_18(VectorInfo_5_18 V18, string FP = null)
+        {
+            string Err = "";
+            try
+            {
+                if (FP != null)
+                {
+                    try
+                    {
+                        GetFilePath(FP, out Err);
+                    }
+                    catch
+                    {
+                        throw;
+                    }
+                }
+                else
+                {
+                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                }
+
+                if (String.IsNullOrEmpty(FILE_PATH))
+                {
+                    throw new ApplicationException("ERROR: Path to File not found...");
+                }
+
+                var t = GetVector_5_18(out Err);
+
+                if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(V18) > 0)
+                {
+                    Type V18Type = null;
+                    Assembly Ass = DataAccess.GetAssemblyTypeVector18(out V18Type);
+                    GenericData GD = new GenericData();
+                    if (V18Type != null && !String.IsNullOrEmpty(FILE_PATH))
+                    {
+                        return GD.WriteToGenericObject(V18, V18Type, FILE_PATH, "N");
+                    }
+                }
+            }
+            catch (Exception E)
+            {
+                Helper.WriteLog(E.Message);
+                return false;
+            }
+            return true;
+        }
+
+        public VectorInfo_5_18 GetObject(string DATA, bool IS_TANDEM = false)
+        {
+            if (String.IsNullOrWhiteSpace(DATA)) return null;
+
+            HeaderInfo H = new HeaderInfo();
+            GenericData GD = new GenericData();
+            Type T = null;
+            VectorInfo_5_18 Nh = null;
+            var Ass = DataAccess.GetAssemblyTypeVector18(out T);
+
+            if (T == null) return null;
+
+            try
+            {
+                Nh = GD.GET_OBJECT_DATA<VectorInfo_5_18>(T, DATA.ToCharArray(), IS_TANDEM);
+
+                if (Nh != null && H != null)
+                {
+                    Nh.header = H;
+                    return Nh;
+                }
+                else return null;
+            }
+            catch (Exception e)
+            {
+                Helper.WriteLog(e.Message);
+                return Nh;
+            }
+        }
+
+        public string GetDataFromObject(VectorInfo_5_18 d)
+        {
+            try
+            {
+                Type T = null;
+                var Ass = DataAccess.GetAssemblyTypeVector18(out T);
+                GenericData GD = new GenericData();
+                if (T != null)
+                {
+                    return GD.GetFromoGenericObject<VectorInfo_5_18>(d, T, "N");
+                }
+                return null;
+            }
+            catch (Exception E)
+            {
+                Helper.WriteLog(E.Message);
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using BLL.DALFactory;
+using Model;
+namespace BLL
+{
+    public class Vector_5_17
+    {
+    }
+}

@@ -1,0 +1,244 @@
+using System;
+using System.Linq;
+using PelbeRo;
+using Model;
+using System.Configuration;
+using IDAL;
+using PRSerializer;
+using System.IO;
+using InternalUtility;
+using StructSerializer;
+
+namespace FileReadWriterDAL
+{
+    /// <summary>
+    /// Define class Vector in Data Acces Layer
+    /// </summary>
+    public class Vector_5_91 : IVector_5_91
+    {
+        private string FILE_PATH;
+        private string WD;
+
+        public int INDEX_POSITION { get; set; }
+
+        public Vector_5_91()
+        {
+            INDEX_POSITION = -1;
+            try { FILE_PATH = ConfigurationManager.AppSettings["Vector91"].ToString(); }
+            catch { FILE_PATH = null; }
+            try { WD = ConfigurationManager.AppSettings["WorkingDirectory"].ToString(); }
+            catch { WD = null; }
+        }
+
+        public VectorInfo_5_91 GetVector_5_91(out string Err, string FP = null)
+        {
+            Err = "";
+            if (FP != null)
+            {
+                try { GetFilePath(FP, out Err); }
+                catch (Exception ex)
+                {
+                    Err = ex.Message;
+                    FILE_PATH = null;
+                }
+            }
+            else
+                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+
+            if (string.IsNullOrEmpty(FILE_PATH))
+            {
+                Err = "ERROR: Path to File not found...";
+                return null;
+            }
+            else
+            {
+                HeaderInfo H = new HeaderInfo();
+
+                GenericData genericData = new GenericData();
+
+                System.Type T = null;
+                DALFactory.DataAccess.GetAssemblyTypeVector91(out T);
+
+                if (string.IsNullOrEmpty(FILE_PATH) || T == null)
+                    return null;
+                else
+                {
+                    VectorInfo_5_91 V91 = genericData.GET_OBJECT<VectorInfo_5_91>(T, FILE_PATH, out Err);
+
+                    if (V91 != null && H != null)
+                    {
+                        V91.header = H;
+                        return V91;
+                    }
+
+                    return null;
+                }
+
+
+            }
+
+        }
+
+        
+        private void GetFilePath(string FP, out string Err)
+        {
+            Err = "";
+            if (!string.IsNullOrEmpty(FP))
+            {
+                FileAttributes? att = null;
+
+                try { att = File.GetAttributes(FP); }
+                catch { att = null; }
+
+                if (att == null || (((att & FileAttributes.Directory) != FileAttributes.Directory) && !string.IsNullOrEmpty(Path.GetFileName(FP))))
+                {
+                    FILE_PATH = FP;
+                }
+                else
+                {
+                    if (((att & FileAttributes.Directory) == FileAttributes.Directory) && (!string.IsNullOrEmpty(FILE_PATH)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))))
+                    {
+
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    }
+                    else
+                    {
+                        FILE_PATH = Path.Combine(FP, "Data.txt");
+                    }
+                }
+
+            }
+        }
+
+
+
+        public bool WriteToVectorInfo_5_91(VectorInfo_5_91 V91, string FP = null)
+        {
+            string Err = "";
+            try
+            {
+                if (FP != null)
+                {
+                    try { GetFilePath(FP, out Err); }
+                    catch 
+                    {
+                        throw;
+                    }
+                }
+                else
+                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+
+                if (string.IsNullOrEmpty(FILE_PATH))
+                {
+                    throw new ApplicationException("ERROR: Path to File not found...");
+                }
+
+                VectorInfo_5_91 L_V91 = GetVector_5_91(out Err);
+
+                if ((L_V91 == null && Helper.IsFileNotExist(Err))
+                    || (L_V91 == null && string.IsNullOrWhiteSpace(Err)) || (L_V91.CompareTo(V91) > 0))
+                {
+                    System.Type T = null;
+
+                    DALFactory.DataAccess.GetAssemblyTypeVector91(out T);
+
+                    GenericData genericData = new GenericData();
+                    if (T != null && !string.IsNullOrEmpty(FILE_PATH))
+                    {
+                        return genericData.WriteToGenericObject<VectorInfo_5_91>(V91, T, FILE_PATH);
+                    }
+                }
+
+
+            }
+            catch (Exception ex)
+            {
+                Helper.WriteLog(ex.Message);
+                return false;
+            }
+
+            return true;
+        }
+
+
+        /// <summary>
+        /// Build the object from raw data.
+        /// </summary>
+        /// <returns>VectorInfo_5_91</returns>
+        public VectorInfo_5_91 GetObject(string DATA, bool IS_TANDEM = false)
+        {
+            if (string.IsNullOrWhiteSpace(DATA))
+                return null;
+
+            HeaderInfo H = new HeaderInfo();
+
+            GenericData genericData = new GenericData();
+
+            Type T = null;
+
+            VectorInfo_5_91 VType = null;
+
+            DALFactory.DataAccess.GetAssemblyTypeVector91(out T);
+
+            if (T == null)
+                return null;
+
+            try
+            {
+                VType = genericData.GET_OBJECT_DATA<VectorInfo_5_91>(T, DATA.ToCharArray(), IS_TANDEM);
+
+                if (VType != null && H != null)
+                {
+                    VType.header = H;
+                    return VType;
+                }
+
+                return null;
+
+            }
+            catch (Exception ex)
+            {
+                Helper.WriteLog(ex.Message);
+
+                return VType;
+            }
+
+
+
+        }
+
+        /// <summary>
+        /// Build the raw data from the object.
+        /// </summary>
+        /// <returns>string</returns>
+        public string GetDataFromObject(VectorInfo_5_91 d)
+        {
+
+            try
+            {
+                Type T = null;
+
+                DALFactory.DataAccess.GetAssemblyTypeVector91(out T);
+
+                GenericData genericData = new GenericData();
+                if (T != null)
+                {
+                    return genericData.GetFromoGenericObject<VectorInfo_5_91>(d, T);
+                }
+
+                return null;
+            }
+            catch (Exception ex)
+            {
+                Helper.WriteLog(ex.Message);
+                return null;
+            }
+
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,4 @@
+namespace StructSerializer
+{
+    public enum HebEncoding { Unicode, LowerCase, UpperCase, MsDos, UnicodeReversed };
+}

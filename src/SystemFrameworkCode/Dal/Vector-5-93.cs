@@ -1,0 +1,162 @@
+using System;
+using System.Reflection;
+using System.Configuration;
+using System.Reflection.Emit;
+using System.IO;
+namespace FileReadWriterDAL
+{
+    public class Vector_5_93 : IDAL.IVector_5_93
+    {
+        private string FILE_PATH;
+        private string WD;
+        private int _INDEX_POSITION;
+        public int INDEX_POSITION { get { return _INDEX_POSITION; } set { _INDEX_POSITION = value; } }
+
+        public Vector_5_93()
+        {
+            INDEX_POSITION = -1;
+            try { FILE_PATH = ConfigurationManager.AppSettings["Vector93"]; }
+            catch { FILE_PATH = null; }
+
+            try { WD = ConfigurationManager.AppSettings["WorkingDirectory"]; }
+            catch { WD = null; }
+        }
+
+        public Model.VectorInfo_5_93 GetVector_5_93(out string Err, string FP = null)
+        {
+            Err = "";
+            if (FP != null)
+            {
+                try { GetFilePath(FP, out Err); }
+                catch (Exception ex)
+                {
+                    Err = ex.Message;
+                    FILE_PATH = null;
+                }
+            }
+            else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD); }
+
+            if (string.IsNullOrEmpty(FILE_PATH)) { Err = "ERROR: Path to File not found..."; return null; }
+
+            Model.HeaderInfo header = new Model.HeaderInfo();
+            GenericData GD = new GenericData();
+            Type GDF_type = null;
+            System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
+            if (string.IsNullOrEmpty(FILE_PATH) || GDF_type == null) return null;
+            Model.VectorInfo_5_93 _V93 = GD.GET_OBJECT<Model.VectorInfo_5_93>(GDF_type, FILE_PATH, out Err);
+            if (_V93 != null && header != null)
+            {
+                _V93.header = header;
+                return _V93;
+            }
+            else return null;
+        }
+
+        private void GetFilePath(string FP, out string Err)
+        {
+            Err = "";
+            if (!string.IsNullOrEmpty(FP))
+            {
+                System.IO.FileAttributes? atrr = null;
+                try
+                {
+                    atrr = System.IO.File.GetAttributes(FP);
+                }
+                catch { atrr = null; }
+
+                if (atrr == null || ((atrr & System.IO.FileAttributes.Directory) != System.IO.FileAttributes.Directory && !string.IsNullOrEmpty(System.IO.Path.GetFileName(FP))))
+                {
+                    FILE_PATH = FP;
+                }
+                else if ((atrr & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory
+                           && !string.IsNullOrEmpty(FILE_PATH)
+                           && !string.IsNullOrEmpty(System.IO.Path.GetFileName(FILE_PATH)))
+                {
+                    FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(FILE_PATH));
+                }
+                else
+                {
+                    FILE_PATH = System.IO.Path.Combine(FP, "Data.txt");
+                }
+            }
+        }
+
+        public bool WriteToVectorInfo_5_93(Model.VectorInfo_5_93 V93, string FP = null)
+        {
+            string Err = "";
+
+            try
+            {
+                if (FP != null)
+                {
+                    try { GetFilePath(FP, out Err); }
+                    catch { throw; }
+                }
+                else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD); }
+
+                if (string.IsNullOrEmpty(FILE_PATH)) { throw new ApplicationException("ERROR: Path to File not found..."); }
+
+                Model.VectorInfo_5_93 DATAFORV93 = GetVector_5_93(out Err, null);
+                if ((DATAFORV93 == null && PelbeRo.Helper.IsFileNotExist(Err))
+                    || (DATAFORV93 == null && string.IsNullOrWhiteSpace(Err))
+                    || (DATAFORV93.CompareTo(V93) > 0))
+                {
+                    Type GDF_type = null;
+                    System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
+                    GenericData GD = new GenericData();
+                    if (GDF_type != null && !string.IsNullOrEmpty(FILE_PATH)) { return GD.WriteToGenericObject<Model.VectorInfo_5_93>(V93, GDF_type, FILE_PATH, "N"); }
+                }
+            }
+            catch (Exception ex)
+            {
+                PelbeRo.Helper.WriteLog(ex.Message);
+                return false;
+            }
+            return true;
+        }
+
+        public Model.VectorInfo_5_93 GetObject(string DATA, bool IS_TANDEM = false)
+        {
+            if (string.IsNullOrWhiteSpace(DATA)) return null;
+            Model.HeaderInfo header = new Model.HeaderInfo();
+            GenericData GD = new GenericData();
+            Type GDF_type = null;
+            Model.VectorInfo_5_93 _5_93 = null;
+            System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
+            if (GDF_type == null) return null;
+            try
+            {
+                _5_93 = GD.GET_OBJECT_DATA<Model.VectorInfo_5_93>(GDF_type, DATA.ToCharArray(), IS_TANDEM);
+                if (_5_93 != null && header != null)
+                {
+                    _5_93.header = header;
+                    return _5_93;
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                PelbeRo.Helper.WriteLog(ex.Message);
+                return _5_93;
+            }
+        }
+
+        public string GetDataFromObject(Model.VectorInfo_5_93 d)
+        {
+            try
+            {
+                Type GDF_type = null;
+                System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
+
+                GenericData GD = new GenericData();
+                if (GDF_type != null) { return GD.GetFromoGenericObject<Model.VectorInfo_5_93>(d, GDF_type, "N"); }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                PelbeRo.Helper.WriteLog(ex.Message);
+                return null;
+            }
+        }
+    }
+}

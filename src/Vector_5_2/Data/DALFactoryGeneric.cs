@@ -1,0 +1,32 @@
+using System;
+using IDAL;
+using FileReadWriterDAL;
+
+namespace DALFactoryGeneric
+{
+    public sealed class DataAccessGeneric
+    {
+        public DataAccessGeneric() { }
+
+        private static readonly string path = System.Configuration.ConfigurationManager.AppSettings["AppDAL"];
+        private static readonly string pathData = System.Configuration.ConfigurationManager.AppSettings["AppDALData"];
+
+        private static readonly string pathDAL =
+            System.Configuration.ConfigurationManager.AppSettings["AssDAL"];
+
+        public static IGenericData<T> CreateGenericData<T>()
+        {
+            object d = Activator.CreateInstance<T>();
+            string clsName = d.GetType().Name.ToString();
+            if (string.IsNullOrWhiteSpace(clsName))
+                return null;
+            int index = clsName.IndexOf("Info");
+            if (index > -1)
+                clsName = clsName.Substring(0, index);
+            string whoClassName = pathDAL + ".GenericConverterData<" + clsName + ">";
+            GenericConverterData<T> gen = new GenericConverterData<T>();
+            IGenericData<T> iGen = gen;
+            return iGen;
+        }
+    }
+}
