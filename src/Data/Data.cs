@@ -1,4 +1,4 @@
-using BLL.DALFactory;
+using DALFactory;
 using ModelInsideData;
 namespace BLL
 {

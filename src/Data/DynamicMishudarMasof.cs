@@ -1,5 +1,5 @@
 using System;
-using BLL.DALFactory;
+using DALFactory;
 using Model;
 namespace BLL
 {

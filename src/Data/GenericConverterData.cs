@@ -1,4 +1,4 @@
-using BLL.DALFactoryGeneric;
+using DALFactoryGeneric;
 using IDAL;
 namespace BLL
 {

@@ -1,4 +1,4 @@
-using BLL.DALFactory;
+using DALFactory;
 namespace BLL
 {
     /// <summary>

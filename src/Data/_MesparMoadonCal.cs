@@ -90,7 +90,7 @@ namespace FileReadWriterDAL
                 return null;
             }
 
-            Model.Header Header = new Header();
+            Header Header = new Header();
             Model.HeaderInfo HI = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             System.Type tp = null;

@@ -12,7 +12,7 @@ namespace FileReadWriterDAL
     {
         private string FILE_PATH;
         private string WD;//WorkingDirectory
-        Lazy<Model.Header> H = null;
+        Lazy<Header> H = null;
 
         #region ctor.
         public TkefimIsra_6_1()

@@ -138,7 +138,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                StartInfo SIO = GetStartInfo(out Err,null);
+                StartInfo SIO = GetStartInfo(out Err,FP);
 
                 if ((SIO == null && string.IsNullOrWhiteSpace(Err)) || SIO.CompareTo(StI) > 0)
                 {

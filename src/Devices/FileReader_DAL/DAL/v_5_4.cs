@@ -6,9 +6,7 @@ using Model;
 using System.Configuration;
 using IDAL;
 using System.Reflection;
-using PRSerializer;
 using System.IO;
-using InternalUtility;
 using StructSerializer;
 
 namespace FileReadWriterDAL

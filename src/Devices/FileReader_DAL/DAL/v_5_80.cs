@@ -4,9 +4,7 @@ using PelbeRo;
 using Model;
 using System.Configuration;
 using IDAL;
-using PRSerializer;
 using System.IO;
-using InternalUtility;
 using StructSerializer;
 
 namespace FileReadWriterDAL
