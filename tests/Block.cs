@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Text;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The path that every block's job takes: parse a record line, format it back, write it to a new file, read it back
+    /// </summary>
+    public static class Block
+    {
+        public delegate T Reader<T>(out string Err, string FP);
+
+        public static T RoundTrip<T>(string line, Func<string, bool, T> parse, Func<T, string> format, Func<T, string, bool> write, Reader<T> read) where T : class
+        {
+            T v = parse(line, false);
+            Assert.NotNull(v);
+            Assert.Equal(line, format(v));
+
+            string file = Path.Combine(TempFolder.Create(), "block.txt");
+            Assert.True(write(v, file));
+            Assert.Equal(line, File.ReadAllText(file, Encoding.GetEncoding(1255)).TrimEnd('\r', '\n'));
+
+            string Err;
+            T r = read(out Err, file);
+            Assert.True(r != null, Err);
+            Assert.Equal(line, format(r));
+            return v;
+        }
+
+        public static string Repeat(string s, int count)
+        {
+            return new StringBuilder().Insert(0, s, count).ToString();
+        }
+    }
+}
