@@ -3,6 +3,9 @@ using System.IO;
 using System.Text;
 using Xunit;
 
+// the BLL classes hold one file-access object each, and the block files under WorkingDirectory are shared
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>

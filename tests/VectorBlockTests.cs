@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Model;
 using Xunit;
 
@@ -74,9 +75,15 @@ namespace Tests
         public void Vector_5_17()
         {
             // no_entries 3, filler 1, two ranges of 20
+            string line = "002" + "0" + "45800000458099990741" + "53000000530199991262";
             var bll = new BLL.Vector_5_17();
-            var v = Block.RoundTrip("002" + "0" + "45800000458099990741" + "53000000530199991262",
-                bll.GetObject, bll.GetDataFromObject, bll.WriteToVectorInfo_5_17, bll.GetVector_5_17);
+            string Err;
+            Directory.CreateDirectory("data");
+            Assert.True(bll.WriteToVectorInfo_5_17(bll.GetObject(line)));
+            Assert.Equal(line, File.ReadAllText(Path.Combine("data", "Vector17.txt")).TrimEnd('\r', '\n'));
+            Assert.Equal(line, bll.GetDataFromObject(bll.GetVector_5_17(out Err)));
+
+            var v = Block.RoundTrip(line, bll.GetObject, bll.GetDataFromObject, bll.WriteToVectorInfo_5_17, bll.GetVector_5_17);
             Assert.Equal("53019999", v.repeat[1].to_prefix8);
             Assert.Equal(7, v.repeat[0].moadon_start);
         }

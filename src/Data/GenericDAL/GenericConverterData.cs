@@ -45,7 +45,7 @@ namespace FileReadWriterDAL
 
                 if (mType != null)
                 {
-                    return gData.GetFromoGenericObject<T>(val, mType,"F");
+                    return gData.GetFromoGenericObject<T>(val, mType,"N");
                 }
                 else
                     return null;
