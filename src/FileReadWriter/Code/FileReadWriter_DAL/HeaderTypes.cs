@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using StructSerializer;
 
@@ -15,13 +16,12 @@ namespace FileReadWriterDAL
             List<string> fields = new List<string>();
             char[] data = line.ToCharArray();
             int position = 0;
-            foreach (FieldInfo f in type.GetFields())
+            foreach (FieldInfo f in type.GetFields().OrderBy(F => F.MetadataToken))
             {
-                foreach (StructElementAttribute attr in f.GetCustomAttributes(typeof(StructElementAttribute), false))
-                {
-                    fields.Add(Serializer.GetEnurableData(data, position, attr.Size));
-                    position += attr.Size;
-                }
+                if (!f.IsDefined(typeof(StructElementAttribute), false)) continue;
+                int size = Serializer.GetSizeOfField(f);
+                fields.Add(Serializer.GetEnurableData(data, position, size));
+                position += size;
             }
             return fields.ToArray();
         }
