@@ -17,6 +17,7 @@ namespace FileReadWriterDAL
     public class TecrotShitaZero : ITecrotShitaZero
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
         public int INDEX_POSITION{get; set;}
         public TecrotShitaZero()
@@ -38,6 +39,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         public TecrotShitaZeroInfo_4_2 GetTecrotShitaZero(out string Err, string FP = null)
         {
@@ -56,7 +58,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
             }
             if (string.IsNullOrEmpty(FILE_PATH))
             {
@@ -94,9 +96,9 @@ namespace FileReadWriterDAL
                     FILE_PATH = FP;
                 else
                 {
-                    if ((fa & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                    if ((fa & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -124,13 +126,13 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
                 }
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
-                TecrotShitaZeroInfo_4_2 t = GetTecrotShitaZero(out Err);
+                TecrotShitaZeroInfo_4_2 t = GetTecrotShitaZero(out Err, FILE_PATH);
                 if ((t == null && PelbeRo.Helper.IsFileNotExist(Err)) || (t == null && string.IsNullOrWhiteSpace(Err)) || t.CompareTo(t_zero) > 0)
                 {
                     System.Type T_TYPE = null;
@@ -215,7 +217,7 @@ namespace FileReadWriterDAL
             try
             {
                 TecrotShitaZeroInfo_4_2 t = GetTecrotShitaZero(out Err);
-                if (t.CompareTo(t_zero) > 0)
+                if (t == null || t.CompareTo(t_zero) > 0)
                 {
                     if (string.IsNullOrEmpty(FILE_PATH)) return false;
                     System.Type H_TYPE = null;
@@ -238,7 +240,7 @@ namespace FileReadWriterDAL
                         }
                     }
             		if (str != null && str.Length > 0)
-                        Helper.WriteDataToFiles(FILE_PATH, str.ToString(), 1255);
+                        return Helper.WriteDataToFiles(FILE_PATH, str.ToString(), 1255);
                 }
             }
             catch (Exception ee)

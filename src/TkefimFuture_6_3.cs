@@ -10,6 +10,7 @@ namespace FileReadWriterDAL
     public class TkefimFuture_6_3 : ITkefimFuture_6_3
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
         Lazy<Header> H = null;
         public TkefimFuture_6_3()
@@ -31,6 +32,7 @@ namespace FileReadWriterDAL
                 WD = null;
             }
             H = new Lazy<Header>(); //delay construction of hdr until its needed.
+            FILE_NAME = FILE_PATH;
         }
         /// <summary>
         /// Read TkefimFuture .txt_5_43 from file path.
@@ -56,7 +58,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD); //get full path;
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD); //get full path;
             }
 
 
@@ -116,11 +118,11 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((IsDir & FileAttributes.Directory) == FileAttributes.Directory && IsDir != null &&
-                        !string.IsNullOrEmpty(FILE_PATH) &&
-                        !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+                        !string.IsNullOrEmpty(FILE_NAME) &&
+                        !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
                          ) //is a directory
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -154,7 +156,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD); //get full path;
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD); //get full path;
                 }
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
@@ -162,7 +164,7 @@ namespace FileReadWriterDAL
                 }
 
 
-                TkefimFutureInfo_6_3 oldTFI = GetTkefimFuture(out Err); //retrieve `
+                TkefimFutureInfo_6_3 oldTFI = GetTkefimFuture(out Err, FILE_PATH); //retrieve `
 
                 if (((oldTFI == null) && Helper.IsFileNotExist(Err)) ||
                     (oldTFI == null && (string.IsNullOrWhiteSpace(Err))) ||

@@ -11,6 +11,7 @@ namespace FileReadWriterDAL
     public class Vector_5_11 : IVector_5_11
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
 
         int co;
@@ -44,6 +45,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         /// <summary>
@@ -62,7 +64,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD); //get full path;
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD); //get full path;
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -121,11 +123,11 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((IsDir & FileAttributes.Directory) == FileAttributes.Directory && IsDir != null &&
-                        !string.IsNullOrEmpty(FILE_PATH) &&
-                        !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+                        !string.IsNullOrEmpty(FILE_NAME) &&
+                        !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
                          ) //is a directory
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -157,7 +159,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD); //get full path;
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD); //get full path;
                 }
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
@@ -165,10 +167,10 @@ namespace FileReadWriterDAL
                 }
 
 
-                VectorInfo_5_11 oldV11 = GetVector_5_11(out Err); //retrieve `
+                VectorInfo_5_11 oldV11 = GetVector_5_11(out Err, FILE_PATH); //retrieve `
                 if (((oldV11 == null) && Helper.IsFileNotExist(Err)) ||
                     (oldV11 == null && (string.IsNullOrWhiteSpace(Err))) ||
-                    oldV11.CompareTo(V11) > 0)
+                    oldV11 == null || oldV11.CompareTo(V11) > 0)
                 {
                     Type t = null;
                     Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector11(out t);

@@ -13,6 +13,7 @@ namespace FileReadWriterDAL
     public class Vector_5_44 : IVector_5_44
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
 
         int cn;
@@ -46,6 +47,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         /// <summary>
@@ -73,7 +75,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD); //get full path;
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD); //get full path;
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -131,11 +133,11 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((IsDir & FileAttributes.Directory) == FileAttributes.Directory && IsDir != null &&
-                        !string.IsNullOrEmpty(FILE_PATH) &&
-                        !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+                        !string.IsNullOrEmpty(FILE_NAME) &&
+                        !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
                          ) //is a directory
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -168,7 +170,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD); //get full path;
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD); //get full path;
                 }
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
@@ -176,7 +178,7 @@ namespace FileReadWriterDAL
                 }
 
 
-                VectorInfo_5_44 oldV44 = GetVector_5_44(out Err); //retrieve `
+                VectorInfo_5_44 oldV44 = GetVector_5_44(out Err, FILE_PATH); //retrieve `
                 if (((oldV44 == null) && Helper.IsFileNotExist(Err)) ||
                     (oldV44 == null && (string.IsNullOrWhiteSpace(Err))) ||
                      oldV44.CompareTo(V44) > 0)

@@ -36,6 +36,7 @@ namespace NegManagement
 			}
 			catch
 			{
+				return false;
 			}
 			return true;
 		}

@@ -14,6 +14,7 @@ namespace FileReadWriterDAL
     public class MesparMoadonCal : IMesparMoadonCal
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;//WorkingDirectory
         /// <summary>
         /// Gets or sets the index position.
@@ -41,6 +42,7 @@ namespace FileReadWriterDAL
                 WD = null;
             }
 
+            FILE_NAME = FILE_PATH;
         }
         #endregion
         /// <summary>
@@ -81,7 +83,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -139,11 +141,11 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((file_Attributes & FileAttributes.Directory) == FileAttributes.Directory
-                        && !string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                        && !string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
                         //Yes its a directory and FILE_PATH is not null and not empty
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
 
                 }
@@ -170,7 +172,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -178,7 +180,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException(@"ERROR: Path to File not found...");
                 }
                 
-                var M_C = this.GetMesparMoadonCal(out Err);
+                var M_C = this.GetMesparMoadonCal(out Err, FILE_PATH);
 
                 if ((M_C == null && Helper.IsFileNotExist(Err)) || (M_C == null && string.IsNullOrWhiteSpace(Err)) || M_C.CompareTo(m_cal) > 0)
                 {

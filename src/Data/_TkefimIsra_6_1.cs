@@ -11,6 +11,7 @@ namespace FileReadWriterDAL
     public class TkefimIsra_6_1:ITkefimIsra_6_1
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;//WorkingDirectory
         Lazy<Header> H = null;
 
@@ -32,6 +33,7 @@ namespace FileReadWriterDAL
                 WD = null;
             }
             H = new Lazy<Header>();
+            FILE_NAME = FILE_PATH;
         }
         #endregion
 
@@ -58,7 +60,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -112,11 +114,11 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((file_Attributes & FileAttributes.Directory) == FileAttributes.Directory
-                        && !string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                        && !string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
                         //Yes its a directory and FILE_PATH is not null and not empty
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -143,7 +145,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -151,7 +153,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException(@"ERROR: Path to File not found...");
                 }
 
-                var V = this.GetTkefimIsra(out Err);
+                var V = this.GetTkefimIsra(out Err, FILE_PATH);
                 if ((V == null && Helper.IsFileNotExist(Err)) || (V == null && string.IsNullOrWhiteSpace(Err)) || V.CompareTo(TII) > 0)
                 {
                     var Fi = FILE_PATH;

@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class Vector_5_41:IVector_5_41
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;//WorkingDirectory
 
         /// <summary>
@@ -44,6 +45,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         #endregion
 
@@ -70,7 +72,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
 
@@ -125,11 +127,11 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((file_Attributes & FileAttributes.Directory) == FileAttributes.Directory
-                        && !string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                        && !string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
                         //Yes its a directory and FILE_PATH is not null and not empty
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -160,7 +162,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -168,7 +170,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException(@"ERROR: Path to File not found...");
                 }
                 
-                var V = this.GetVector_5_41(out Err);
+                var V = this.GetVector_5_41(out Err, FILE_PATH);
 
                 if ((V == null && Helper.IsFileNotExist(Err)) || (V==null && string.IsNullOrWhiteSpace(Err)) || V.CompareTo(V41) > 0)
                 {

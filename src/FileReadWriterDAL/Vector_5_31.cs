@@ -20,6 +20,7 @@ namespace FileReadWriterDAL
 	{
 		int _INDEX_POSITION;
 		string FILE_PATH;
+		private readonly string FILE_NAME;
 		string WD;
 
 		public int INDEX_POSITION
@@ -52,6 +53,7 @@ namespace FileReadWriterDAL
 			{
 				WD = null;
 			}
+			FILE_NAME = FILE_PATH;
 		}
 
 		/// <summary>
@@ -80,7 +82,7 @@ namespace FileReadWriterDAL
 			}
 			else
 			{
-				FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+				FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
 			}
 			if (string.IsNullOrEmpty(FILE_PATH))
 			{
@@ -125,10 +127,10 @@ namespace FileReadWriterDAL
 				else
 				{
 					if ((att & FileAttributes.Directory) == FileAttributes.Directory &&
-							!string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+							!string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
 						)
 					{
-						FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+						FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
 					}
 					else
 					{
@@ -169,13 +171,13 @@ namespace FileReadWriterDAL
 				}
 				else
 				{
-						FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+						FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
 				}
 				if (string.IsNullOrEmpty(FILE_PATH))
 				{
 					throw new ApplicationException("ERROR: Path to File not found...");
 				}
-				var V31old = GetVector_5_31(out Err);
+				var V31old = GetVector_5_31(out Err, FILE_PATH);
 				//Comparer Check
 				if (V31old == null && PelbeRo.Helper.IsFileNotExist(Err) || V31old==null && string.IsNullOrWhiteSpace(Err) || V31old.CompareTo(V31) > 0)
 				{

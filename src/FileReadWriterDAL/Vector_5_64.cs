@@ -20,6 +20,7 @@ namespace FileReadWriterDAL
 	{
 		int _INDEX_POSITION;
 		string FILE_PATH;
+		private readonly string FILE_NAME;
 		string WD;
 
 		public int INDEX_POSITION
@@ -53,6 +54,7 @@ namespace FileReadWriterDAL
 			{
 				WD = null;
 			}
+			FILE_NAME = FILE_PATH;
 		}
 
 		/// <summary>
@@ -82,7 +84,7 @@ namespace FileReadWriterDAL
 			}
 			else
 			{
-				FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+				FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
 			}
 			if (string.IsNullOrEmpty(FILE_PATH))
 			{
@@ -128,10 +130,10 @@ namespace FileReadWriterDAL
 				else
 				{
 					if ((att & FileAttributes.Directory) == FileAttributes.Directory &&
-							!string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+							!string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
 						)
 					{
-						FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+						FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
 					}
 					else
 					{
@@ -172,13 +174,13 @@ namespace FileReadWriterDAL
 				}
 				else
 				{
-					FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+					FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
 				}
 				if (string.IsNullOrEmpty(FILE_PATH))
 				{
 					throw new ApplicationException("ERROR: Path to File not found...");
 				}
-				var V64old = GetVector_5_64(out Err);
+				var V64old = GetVector_5_64(out Err, FILE_PATH);
 				//Comparer Check
 				if (V64old == null && PelbeRo.Helper.IsFileNotExist(Err) || V64old == null && string.IsNullOrWhiteSpace(Err) || V64old.CompareTo(V64) > 0)
 				{

@@ -22,6 +22,7 @@ namespace FileReadWriterDAL
 	{
 		int _INDEX_POSITION;
 		string FILE_PATH;
+		private readonly string FILE_NAME;
 		string WD;
 		public int INDEX_POSITION
 		{
@@ -53,6 +54,7 @@ namespace FileReadWriterDAL
 			{
 				WD = null;
 			}
+			FILE_NAME = FILE_PATH;
 		}
 		/// <summary>
 		/// This methods reads the content of Vector_5_97 Void File ionto a VectorInfo_5_97 Object.
@@ -80,7 +82,7 @@ namespace FileReadWriterDAL
 			}
 			else
 			{
-				this.FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+				this.FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
 			}
 			if (string.IsNullOrEmpty(FILE_PATH))
 			{
@@ -123,10 +125,10 @@ namespace FileReadWriterDAL
 				else
 				{
 					if ((att & FileAttributes.Directory) == FileAttributes.Directory &&
-							!string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+							!string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
 						)
 					{
-						FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+						FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
 					}
 					else
 					{
@@ -167,13 +169,13 @@ namespace FileReadWriterDAL
 				}
 				else
 				{
-					this.FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+					this.FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
 				}
 				if (string.IsNullOrEmpty(FILE_PATH))
 				{
 					throw new ApplicationException("ERROR: Path to File not found...");
 				}
-				var V97old = GetVector_5_97(out Err);
+				var V97old = GetVector_5_97(out Err, FILE_PATH);
 				//Comparer Check
 				if (V97old == null && PelbeRo.Helper.IsFileNotExist(Err) || V97old == null && string.IsNullOrWhiteSpace(Err) || V97old.CompareTo(V97) > 0)
 				{

@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class Vector_5_6 : IVector_5_6
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
         public int INDEX_POSITION { get; set; }
 
@@ -38,6 +39,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         public VectorInfo_5_6 GetVector_5_6(out string Err, string FP = null)
         {
@@ -57,7 +59,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
             if (string.IsNullOrEmpty(FILE_PATH))
             {
@@ -120,9 +122,9 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if ((FA & FileAttributes.Directory) == FileAttributes.Directory && FA != null && (!string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))))
+                    if ((FA & FileAttributes.Directory) == FileAttributes.Directory && FA != null && (!string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))))
                     {
-                        FILE_PATH = Path.Combine(FP, System.IO.Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, System.IO.Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -152,14 +154,14 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                VectorInfo_5_6 V = this.GetVector_5_6(out Err);
+                VectorInfo_5_6 V = this.GetVector_5_6(out Err, FILE_PATH);
                 if (V == null && Helper.IsFileNotExist(Err) || V == null && string.IsNullOrWhiteSpace(Err) || V.CompareTo(V6) > 0)
                 {
                     Type ClassType = null;
@@ -247,7 +249,7 @@ namespace FileReadWriterDAL
             {
                 String Err = "";
                 VectorInfo_5_6 V = GetVector_5_6(out Err);
-                if (V.CompareTo(V6) > 0)
+                if (V == null || V.CompareTo(V6) > 0)
                 {
                     Type ClassType = null;
 
@@ -282,7 +284,7 @@ namespace FileReadWriterDAL
                 VectorInfo_5_6 V = GetVector_5_6(out Err);
 
 
-                if (V.CompareTo(V6) > 0)
+                if (V == null || V.CompareTo(V6) > 0)
                 {
                     Type ClassType = null;
                     Assembly ASS = DataAccess.GetAssemblyTypeVector6(out ClassType);
@@ -310,7 +312,7 @@ namespace FileReadWriterDAL
 
                       if (S_B != null && S_B.Length > 0)
                       {
-                          Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
+                          return Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
                       }
                 }
 

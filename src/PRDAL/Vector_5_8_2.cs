@@ -14,6 +14,7 @@ namespace FileReadWriterDAL
     public class Vector_5_82 : IVector_5_82
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
         public int INDEX_POSITION { get; set; }
 
@@ -37,6 +38,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         public VectorInfo_5_82 GetVector_5_82(out string Err, string FP = null)
@@ -57,7 +59,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
             if (string.IsNullOrEmpty(FILE_PATH))
             {
@@ -104,9 +106,9 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if ((FA & FileAttributes.Directory) == FileAttributes.Directory && FA != null && (!string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))))
+                    if ((FA & FileAttributes.Directory) == FileAttributes.Directory && FA != null && (!string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))))
                     {
-                        FILE_PATH = Path.Combine(FP, System.IO.Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, System.IO.Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -135,14 +137,14 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                VectorInfo_5_82 V = this.GetVector_5_82(out Err);
+                VectorInfo_5_82 V = this.GetVector_5_82(out Err, FILE_PATH);
                 if (V == null && Helper.IsFileNotExist(Err) || V == null && string.IsNullOrWhiteSpace(Err) || V.CompareTo(V82) > 0)
                 {
                     Type ClassType = null;

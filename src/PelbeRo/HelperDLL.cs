@@ -292,9 +292,9 @@ namespace PelbeRo
         }
         public static int GetEnurableNullData(string data)
         {
-            data = data.Trim();
             if (string.IsNullOrWhiteSpace(data))
                 return 0;
+            data = data.Trim();
             for (int i = 0; i < data.Length; i++)
             {
                 if (!char.IsDigit(data, i))

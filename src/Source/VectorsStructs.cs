@@ -940,6 +940,7 @@ namespace Model
                     this.top_up_units.CompareTo(other.top_up_units) == 0 &&
                     this.filler.CompareTo(other.filler) == 0 &&
                     this.no_transac_inq.CompareTo(other.no_transac_inq) == 0 &&
+                    this.small_amount_inq.CompareTo(other.small_amount_inq) == 0 &&
                     this.add_on_param.CompareTo(other.add_on_param) == 0 &&
                     this.indx_pay_auth.CompareTo(other.indx_pay_auth) == 0 &&
                     this.offer_auth.CompareTo(other.offer_auth) == 0 &&

@@ -147,7 +147,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 VectorInfo1 _vector_ = GetVector1(vector,out Err, FILE_PATH);
-                if ((_vector_ == null && Helper.IsFileNotExist(Err)) || (_vector_ == null && string.IsNullOrWhiteSpace(Err)) || _vector_.CompareTo(V1) > 0)
+                if ((_vector_ == null && Helper.IsFileNotExist(Err)) || (_vector_ == null && string.IsNullOrWhiteSpace(Err)) || _vector_ == null || _vector_.CompareTo(V1) > 0)
                 {
                     Type data_type = null;
                     Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
@@ -178,7 +178,7 @@ namespace FileReadWriterDAL
             {
 
                 VectorInfo1 _vector_ = GetVector1(vector,out Err);
-                if (_vector_.CompareTo(V1) > 0)
+                if (_vector_ == null || _vector_.CompareTo(V1) > 0)
                 {
                     Type data_type = null;
                     Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
@@ -202,7 +202,7 @@ namespace FileReadWriterDAL
                         }
                         if (new_line != null && new_line.Length > 0)
                         {
-                            Helper.WriteDataToFiles(vector == 1 ? FILE_PATH1 : FILE_PATH2, new_line.ToString(), Serializer.encoding);
+                            return Helper.WriteDataToFiles(Helper.GetfullPath(vector == 1 ? FILE_PATH1 : FILE_PATH2, WD), new_line.ToString(), Serializer.encoding);
                         }
                     } 
                 }
@@ -326,7 +326,7 @@ namespace FileReadWriterDAL
             {
                 try
                 {
-                    IEnumerable<string> lines = File.ReadAllLines(vector == 1 ? FILE_PATH1 : FILE_PATH2, Encoding.GetEncoding(Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
+                    IEnumerable<string> lines = File.ReadAllLines(Helper.GetfullPath(vector == 1 ? FILE_PATH1 : FILE_PATH2, WD), Encoding.GetEncoding(Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
                     foreach (string line in lines)
                     {
                         vector_object = VectorTypes1(line.ToString(), data_type, null);

@@ -12,6 +12,7 @@ namespace FileReadWriterDAL
     public class Vector_5_92 : IDAL.IVector_5_92
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
  
         public int INDEX_POSITION { get; set; }
@@ -35,6 +36,7 @@ namespace FileReadWriterDAL
             {
                 this.WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         public VectorInfo_5_92 GetVector_5_92(out string Err,string FP = null)
         {
@@ -50,7 +52,7 @@ namespace FileReadWriterDAL
                     }
                 }else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);                  
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);                  
                 }
            
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -93,10 +95,10 @@ namespace FileReadWriterDAL
                 {
                     FILE_PATH = FP;
                 }
-                else if ((_atribut & FileAttributes.Directory) == FileAttributes.Directory && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                else if ((_atribut & FileAttributes.Directory) == FileAttributes.Directory && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                 {
                     //set the path
-                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                 }
                 else //defaults to Data.txt
                 {
@@ -121,14 +123,14 @@ namespace FileReadWriterDAL
                     }
                 }else
                 {
-                   FILE_PATH= Helper.GetfullPath(FILE_PATH, WD);
+                   FILE_PATH= Helper.GetfullPath(FILE_NAME, WD);
                 }
              
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
-                VectorInfo_5_92 _vector_ = GetVector_5_92(out Err,null);
+                VectorInfo_5_92 _vector_ = GetVector_5_92(out Err, FILE_PATH);
                 if ((_vector_ == null && Helper.IsFileNotExist(Err)) || (_vector_ == null && string.IsNullOrWhiteSpace(Err)) || _vector_.CompareTo(V92) > 0)
                 {
                     Type data_type = null;

@@ -12,6 +12,7 @@ namespace FileReadWriterDAL
     public class TecrotShitaOne : IDAL.ITecrotShitaOne
     {
         private string FILE_PATH { get; set; }
+        private readonly string FILE_NAME;
         private string WD { get; set; }
         public int INDEX_POSITION { get; set; }
 
@@ -36,6 +37,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         public Model.TecrotShitaOneInfo_4_3 GetTecrotShitaOne(out string Err, string FP = null)
         {
@@ -54,7 +56,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
             }
             
 
@@ -116,11 +118,11 @@ namespace FileReadWriterDAL
                 else
                     if (
                             (A & FileAttributes.Directory) == FileAttributes.Directory &&
-                            ! string.IsNullOrEmpty(FILE_PATH) &&
-                            ! string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))
+                            ! string.IsNullOrEmpty(FILE_NAME) &&
+                            ! string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))
                         )
                         {
-                            FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                            FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                         }
             }
         }
@@ -143,7 +145,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -151,7 +153,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                var T_ONE_OLD = GetTecrotShitaOne(out Err);
+                var T_ONE_OLD = GetTecrotShitaOne(out Err, FILE_PATH);
 
                 if (
                         (T_ONE_OLD == null && PelbeRo.Helper.IsFileNotExist(Err)) ||
@@ -257,7 +259,7 @@ namespace FileReadWriterDAL
             {
                 var T_ONE_OLD = GetTecrotShitaOne(out Err);
 
-                if(T_ONE_OLD.CompareTo(T_ONE) > 0)
+                if(T_ONE_OLD == null || T_ONE_OLD.CompareTo(T_ONE) > 0)
                 {
                     if(string.IsNullOrEmpty(FILE_PATH)) return false;
 
@@ -285,7 +287,7 @@ namespace FileReadWriterDAL
 
                         if (S_B != null && S_B.Length > 0)
                         {
-                            PelbeRo.Helper.WriteDataToFiles(
+                            return PelbeRo.Helper.WriteDataToFiles(
                                         FILE_PATH,
                                         S_B.ToString(),
                                         1255

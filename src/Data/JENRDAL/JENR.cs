@@ -13,6 +13,7 @@ namespace FileReadWriterDAL
     public class JENR : IJENR
     {
          string FILE_PATH;
+         private readonly string FILE_NAME;
          string WD;
 
         public JENR()
@@ -52,6 +53,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         public JENRInfo GetJENRInfo(out string Err,string FP = null)
@@ -66,7 +68,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
             GenericData gData = new GenericData();
             Type mType = null;
@@ -139,9 +141,9 @@ namespace FileReadWriterDAL
                 {
                     FILE_PATH = FP;
                 }
-                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                 {
-                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                 }
                 else
                 {
@@ -164,7 +166,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -174,7 +176,7 @@ namespace FileReadWriterDAL
                 }
 
                 
-                JENRInfo JI_Copy = GetJENRInfo(out Err);
+                JENRInfo JI_Copy = GetJENRInfo(out Err, FILE_PATH);
 
                 if (JI_Copy.CompareTo(JNI) > 0)
                 {

@@ -18,6 +18,7 @@ namespace FileReadWriterDAL
         Lazy<Header> H = null;
 
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         public ParammClalim()
@@ -41,6 +42,7 @@ namespace FileReadWriterDAL
             }
 
             H = new Lazy<Header>();
+            FILE_NAME = FILE_PATH;
         }
         public ParammClalimInfo GetParammClalim(out string Err, string FP = null)
         {
@@ -59,7 +61,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (String.IsNullOrEmpty(FILE_PATH))
@@ -104,9 +106,9 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_PATH) && !String.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_NAME) && !String.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                 }
             }
@@ -130,7 +132,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (String.IsNullOrEmpty(FILE_PATH))
@@ -138,7 +140,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                var t = GetParammClalim(out Err);
+                var t = GetParammClalim(out Err, FILE_PATH);
 
                 if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(param) > 0)
                 {
@@ -242,7 +244,7 @@ namespace FileReadWriterDAL
             if (param == null) return false;
             try
             {
-                if (GetParammClalim(out Err).CompareTo(param) > 0)
+                if ((GetParammClalim(out Err)?.CompareTo(param) ?? 1) > 0)
                 {
                     if (String.IsNullOrEmpty(FILE_PATH)) return false;
                     string FILE = null;
@@ -269,7 +271,7 @@ namespace FileReadWriterDAL
 
                         if (Builder != null && Builder.Length > 0)
                         {
-                            Helper.WriteDataToFiles(FILE_PATH, Builder.ToString(), 1255);
+                            return Helper.WriteDataToFiles(FILE_PATH, Builder.ToString(), 1255);
                             return true;
                         }
                     }

@@ -14,6 +14,7 @@ namespace FileReadWriterDAL
     public class Start : IStart
     {
          string FILE_PATH;
+         private readonly string FILE_NAME;
          string WD;
 
         public Start()
@@ -54,6 +55,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         public StartInfo GetStartInfo(out string Err,string FP = null)
@@ -65,7 +67,7 @@ namespace FileReadWriterDAL
                 GetFilePath(FP,out Err);
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH,WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             GenericData gData = new GenericData();
@@ -118,9 +120,9 @@ namespace FileReadWriterDAL
                 {
                     FILE_PATH = FP;
                 }
-                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                 {
-                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                 }
                 else
                 {
@@ -147,7 +149,7 @@ namespace FileReadWriterDAL
                         GetFilePath(FP, out Err);
                     else
                     {
-                        FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                        FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                     }
 
                     if (string.IsNullOrEmpty(FILE_PATH))
@@ -164,7 +166,7 @@ namespace FileReadWriterDAL
 
                         if(DIR != null && DIR.Length >0)
                         {
-                            Helper.WriteDataToFiles(FILE_PATH, DIR);
+                            return Helper.WriteDataToFiles(FILE_PATH, DIR);
                         }
                     }
                 }

@@ -14,6 +14,7 @@ namespace FileReadWriterDAL
     public class TkefimCal_6_2 : ITkefimCal_6_2
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
 
         Lazy<Header>  H = null;
@@ -40,6 +41,7 @@ namespace FileReadWriterDAL
             }
 
             H = new Lazy<Header>();
+            FILE_NAME = FILE_PATH;
         }
       
         public TkefimCalInfo_6_2 GetTkefimCal(out string Err,string FP = null)
@@ -61,7 +63,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -117,9 +119,9 @@ namespace FileReadWriterDAL
                 {
                     FILE_PATH = FP;
                 }
-                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                 {
-                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                 }
                 else
                 {
@@ -148,7 +150,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -156,7 +158,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                TkefimCalInfo_6_2 TCIO = GetTkefimCal(out Err,null);
+                TkefimCalInfo_6_2 TCIO = GetTkefimCal(out Err, FILE_PATH);
 
                 if ((TCIO == null && Helper.IsFileNotExist(Err) ) || (TCIO == null && string.IsNullOrWhiteSpace(Err)) || TCIO.CompareTo(TCI) > 0)
                 {

@@ -13,6 +13,7 @@ namespace FileReadWriterDAL
     public class Vector_5_15 : IVector_5_15
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         int cc = 0;
@@ -46,6 +47,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         /// <summary>
@@ -72,7 +74,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (String.IsNullOrEmpty(FILE_PATH))
@@ -121,9 +123,9 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_PATH) && !String.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_NAME) && !String.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -142,10 +144,10 @@ namespace FileReadWriterDAL
                     GetFilePath(FP, out Err);
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
-                var t = GetVector_5_15(out Err);
+                var t = GetVector_5_15(out Err, FILE_PATH);
 
                 if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(V15) > 0)
                 {

@@ -13,6 +13,7 @@ namespace FileReadWriterDAL
     public class Vector_5_18 : IVector_5_18
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
 
@@ -47,6 +48,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         /// <summary>
@@ -73,7 +75,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (String.IsNullOrEmpty(FILE_PATH))
@@ -122,9 +124,9 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_PATH) && !String.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                    if (FA?.HasFlag(FileAttributes.Directory) == true && !String.IsNullOrEmpty(FILE_NAME) && !String.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -152,7 +154,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (String.IsNullOrEmpty(FILE_PATH))
@@ -160,7 +162,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                var t = GetVector_5_18(out Err);
+                var t = GetVector_5_18(out Err, FILE_PATH);
 
                 if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(V18) > 0)
                 {

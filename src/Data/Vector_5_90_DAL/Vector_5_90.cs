@@ -14,6 +14,7 @@ namespace FileReadWriterDAL
     public class Vector_5_90 : IVector_5_90
     {
         string FILE_PATH;
+        private readonly string FILE_NAME;
         string WD;
         enum SUG_METHOD
         {
@@ -41,6 +42,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         public int INDEX_POSITION { get => br; set => br = value; }
@@ -109,9 +111,10 @@ namespace FileReadWriterDAL
                 }
             }
 
-            catch
+            catch (Exception E)
             {
-
+                Helper.WriteLog(E.Message);
+                throw;
             }
 
             return V90;
@@ -136,7 +139,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -191,9 +194,9 @@ namespace FileReadWriterDAL
                 {
                     FILE_PATH = FP;
                 }
-                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                else if((fa & FileAttributes.Directory) == FileAttributes.Directory && fa != null && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                 {
-                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                 }
                 else
                 {
@@ -222,7 +225,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -231,7 +234,7 @@ namespace FileReadWriterDAL
                 }
 
               
-                VectorInfo_5_90 V90O = GetVector_5_90(out Err,null);
+                VectorInfo_5_90 V90O = GetVector_5_90(out Err, FILE_PATH);
 
                 if ((V90O == null && Helper.IsFileNotExist(Err))  || ( V90O == null && string.IsNullOrWhiteSpace(Err)) || V90O.CompareTo(V90) > 0)
                 {

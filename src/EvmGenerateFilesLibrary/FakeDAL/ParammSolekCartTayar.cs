@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class ParammSolekCartTayar : IParammSolekCartTayar
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         private System.Lazy<Header> H = null;
@@ -37,6 +38,7 @@ namespace FileReadWriterDAL
                 WD = null;
             }
             H = new Lazy<Header>();
+            FILE_NAME = FILE_PATH;
         }
         public ParammSolekCartTayarInfo GetParammSolekCartTayar(out string Err, string FP = null)
         {
@@ -56,7 +58,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -100,9 +102,9 @@ namespace FileReadWriterDAL
                     if (fa != null)
                     {
                         if ((fa & FileAttributes.Directory) == FileAttributes.Directory
-                            && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                            && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                         {
-                            FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                            FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                         }
                     }
                 }
@@ -133,14 +135,14 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
-                ParammSolekCartTayarInfo parmS = GetParammSolekCartTayar(out Err);
+                ParammSolekCartTayarInfo parmS = GetParammSolekCartTayar(out Err, FILE_PATH);
 
                 if (((parmS == null) && PelbeRo.Helper.IsFileNotExist(Err))
                     || ((parmS == null) && string.IsNullOrWhiteSpace(Err))
@@ -255,7 +257,7 @@ namespace FileReadWriterDAL
                 string Err = "";
                 ParammSolekCartTayarInfo parmS = GetParammSolekCartTayar(out Err);
 
-                if (parmS.CompareTo(tayar) > 0)
+                if (parmS == null || parmS.CompareTo(tayar) > 0)
                 {
                     if (string.IsNullOrEmpty(FILE_PATH))
                         return false;
@@ -286,7 +288,7 @@ namespace FileReadWriterDAL
                         }
                         if (s_b != null && s_b.Length > 0)
                         {
-                            PelbeRo.Helper.WriteDataToFiles(FILE_PATH, s_b.ToString(), 1255);
+                            return PelbeRo.Helper.WriteDataToFiles(FILE_PATH, s_b.ToString(), 1255);
                             return true;
 
                         }

@@ -13,6 +13,7 @@ namespace FileReadWriterDAL
     public class TekrotCartTayar : IDAL.ITekrotCartTayar
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
         public int INDEX_POSITION { get; set; }
 
@@ -35,6 +36,7 @@ namespace FileReadWriterDAL
             {
                 this.WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         public TekrotCartTayarInfo_4_4 GetTekrotCartTayar(out string Err, string FP = null)
         {
@@ -54,7 +56,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_PATH, this.WD);
+                this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_NAME, this.WD);
             }
            
 
@@ -103,10 +105,10 @@ namespace FileReadWriterDAL
             {
                 this.FILE_PATH = FP;
             }
-            else if ((FA & FileAttributes.Directory) == FileAttributes.Directory && String.IsNullOrEmpty(this.FILE_PATH) == false
-                && String.IsNullOrEmpty(Path.GetFileName(this.FILE_PATH)) == false)
+            else if ((FA & FileAttributes.Directory) == FileAttributes.Directory && String.IsNullOrEmpty(this.FILE_NAME) == false
+                && String.IsNullOrEmpty(Path.GetFileName(this.FILE_NAME)) == false)
             {
-                this.FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(this.FILE_PATH));
+                this.FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(this.FILE_NAME));
             }
             else
             {
@@ -131,7 +133,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_PATH, this.WD);
+                    this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_NAME, this.WD);
                 }
                
 
@@ -140,7 +142,7 @@ namespace FileReadWriterDAL
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
-                TekrotCartTayarInfo_4_4 tC = this.GetTekrotCartTayar(out Err);
+                TekrotCartTayarInfo_4_4 tC = this.GetTekrotCartTayar(out Err, FILE_PATH);
                 if ((tC == null && PelbeRo.Helper.IsFileNotExist(Err)) || (tC == null && String.IsNullOrWhiteSpace(Err)) || tC.CompareTo(T_TAYAR) > 0)
                 {
 
@@ -237,7 +239,7 @@ namespace FileReadWriterDAL
             try
             {
                 TekrotCartTayarInfo_4_4 tC = this.GetTekrotCartTayar(out ERR);
-                if (tC.CompareTo(T_TAYAR) > 0)
+                if (tC == null || tC.CompareTo(T_TAYAR) > 0)
                 {
 
                     if (String.IsNullOrEmpty(this.FILE_PATH))
@@ -265,7 +267,7 @@ namespace FileReadWriterDAL
                         }
 
                         if (S_B != null && S_B.Length > 0)
-                            PelbeRo.Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
+                            return PelbeRo.Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
                     }
                 }
             }

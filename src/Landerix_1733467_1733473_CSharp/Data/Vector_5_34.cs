@@ -11,6 +11,7 @@ namespace FileReadWriterDAL
     public class Vector_5_34 : IDAL.IVector_5_34
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
         public int INDEX_POSITION { get; set; }
 
@@ -33,6 +34,7 @@ namespace FileReadWriterDAL
             {
                 this.WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
         public VectorInfo_5_34 GetVector_5_34(out string Err, string FP = null)
         {
@@ -53,7 +55,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_PATH, this.WD);
+                this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_NAME, this.WD);
             }
 
 
@@ -102,10 +104,10 @@ namespace FileReadWriterDAL
             {
                 this.FILE_PATH = FP;
             }
-            else if ((FA & FileAttributes.Directory) == FileAttributes.Directory && String.IsNullOrEmpty(this.FILE_PATH) == false
-                && String.IsNullOrEmpty(Path.GetFileName(this.FILE_PATH)) == false)
+            else if ((FA & FileAttributes.Directory) == FileAttributes.Directory && String.IsNullOrEmpty(this.FILE_NAME) == false
+                && String.IsNullOrEmpty(Path.GetFileName(this.FILE_NAME)) == false)
             {
-                this.FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(this.FILE_PATH));
+                this.FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(this.FILE_NAME));
             }
             else
             {
@@ -130,7 +132,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_PATH, this.WD);
+                    this.FILE_PATH = PelbeRo.Helper.GetfullPath(this.FILE_NAME, this.WD);
                 }
                
 
@@ -140,7 +142,7 @@ namespace FileReadWriterDAL
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
-                 VectorInfo_5_34 v = this.GetVector_5_34(out Err);
+                 VectorInfo_5_34 v = this.GetVector_5_34(out Err, FILE_PATH);
                  if ((v == null && PelbeRo.Helper.IsFileNotExist(Err)) || (v == null && String.IsNullOrWhiteSpace(Err)) || 
                      v.CompareTo(V34) > 0)
                  {

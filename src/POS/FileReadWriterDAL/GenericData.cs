@@ -80,7 +80,7 @@ namespace FileReadWriterDAL
                         //return data 
                         if (S_B != null && S_B.Length > 0)
                         {
-                            PelbeRo.Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
+                            return PelbeRo.Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
                         }
                     }
                 }

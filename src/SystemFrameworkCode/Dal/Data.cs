@@ -12,6 +12,7 @@ namespace FileReadWriterDAL
     {
         private List<Model.DynamicMishudarMasofInfo> DMM_LIST;
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         public DynamicMishudarMasof()
@@ -21,6 +22,7 @@ namespace FileReadWriterDAL
 
             try { WD = ConfigurationManager.AppSettings["WorkingDirectory"]; }
             catch { WD = null; }
+            FILE_NAME = FILE_PATH;
         }
 
         public Model.DynamicMishudarMasofInfo GetDynamicMishudarMasof(out string Err, string FP = null)
@@ -36,7 +38,7 @@ namespace FileReadWriterDAL
                     FILE_PATH = null;
                 }
             }
-            else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD); }
+            else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD); }
 
             if (string.IsNullOrEmpty(FILE_PATH)) { Err = "ERROR: Path to File not found..."; return null; }
 
@@ -71,10 +73,10 @@ namespace FileReadWriterDAL
                     FILE_PATH = FP;
                 }
                 else if ((atrr & FileAttributes.Directory) == FileAttributes.Directory
-                        && !string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                        && !string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                 {// It's a dir
-                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                    FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                 }
             }
         }
@@ -91,11 +93,11 @@ namespace FileReadWriterDAL
                     try { GetFilePath(FP, out Err); }
                     catch { throw; }
                 }
-                else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD); }
+                else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD); }
 
                 if (string.IsNullOrEmpty(FILE_PATH)) { throw new ApplicationException("ERROR: Path to File not found..."); }
 
-                Model.DynamicMishudarMasofInfo TMP_DYNAMIC_M = GetDynamicMishudarMasof(out Err, null);
+                Model.DynamicMishudarMasofInfo TMP_DYNAMIC_M = GetDynamicMishudarMasof(out Err, FILE_PATH);
                 if ((TMP_DYNAMIC_M == null && PelbeRo.Helper.IsFileNotExist(Err))
                     || (TMP_DYNAMIC_M == null && string.IsNullOrWhiteSpace(Err))
                     || (TMP_DYNAMIC_M.CompareTo(D_MASOF) > 0))
@@ -207,7 +209,7 @@ namespace FileReadWriterDAL
                         else GetWriteMishudarMasofData(OldData, next_field, H_Ass, DMM_type, ref SB);
                     }
 
-                    if (SB != null && SB.Length > 0) { PelbeRo.Helper.WriteDataToFiles(FILE_PATH, SB.ToString(), 1255); return true; }
+                    if (SB != null && SB.Length > 0) { return PelbeRo.Helper.WriteDataToFiles(FILE_PATH, SB.ToString(), 1255); }
                 }
             }
             catch (Exception ex)

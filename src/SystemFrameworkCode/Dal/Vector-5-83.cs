@@ -9,6 +9,7 @@ namespace FileReadWriterDAL
     public class Vector_5_83 : IDAL.IVector_5_83
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
         private int _INDEX_POSITION;
         public int INDEX_POSITION { get { return _INDEX_POSITION; } set { _INDEX_POSITION = value; } }
@@ -21,6 +22,7 @@ namespace FileReadWriterDAL
 
             try { WD = ConfigurationManager.AppSettings["WorkingDirectory"]; }
             catch { WD = null; }
+            FILE_NAME = FILE_PATH;
         }
 
         public Model.VectorInfo_5_83 GetVector_5_83(out string Err, string FP = null)
@@ -36,7 +38,7 @@ namespace FileReadWriterDAL
                     FILE_PATH = null;
                 }
             }
-            else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD); }
+            else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD); }
 
             if (string.IsNullOrEmpty(FILE_PATH)) { Err = "ERROR: Path to File not found..."; return null; }
 
@@ -71,10 +73,10 @@ namespace FileReadWriterDAL
                     FILE_PATH = FP;
                 }
                 else if ((atrr & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory 
-                        && !string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(System.IO.Path.GetFileName(FILE_PATH)))
+                        && !string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(System.IO.Path.GetFileName(FILE_NAME)))
                 {
-                    FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(FILE_PATH));
+                    FILE_PATH = System.IO.Path.Combine(FP, System.IO.Path.GetFileName(FILE_NAME));
                 }
                 else
                 {
@@ -96,11 +98,11 @@ namespace FileReadWriterDAL
                     try { GetFilePath(FP, out Err); }
                     catch { throw; }
                 }
-                else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_PATH, WD); }
+                else { FILE_PATH = PelbeRo.Helper.GetfullPath(FILE_NAME, WD); }
 
                 if (string.IsNullOrEmpty(FILE_PATH)) { throw new ApplicationException("ERROR: Path to File not found..."); }
 
-                Model.VectorInfo_5_83 DATAFORV83 = GetVector_5_83(out Err, null);
+                Model.VectorInfo_5_83 DATAFORV83 = GetVector_5_83(out Err, FILE_PATH);
                 if ((DATAFORV83 == null && PelbeRo.Helper.IsFileNotExist(Err))
                     || (DATAFORV83 == null && string.IsNullOrWhiteSpace(Err))
                     || (DATAFORV83.CompareTo(V83) > 0))

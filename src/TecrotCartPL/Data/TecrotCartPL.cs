@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class TecrotCartPL:IDAL.ITecrotCartPL
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
         #region public properties
 
@@ -41,6 +42,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         public Model.TecrotCartPLInfo_4_1 GetTecrotCartPL(out string Err, string FP = null)
@@ -60,7 +62,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -111,9 +113,9 @@ namespace FileReadWriterDAL
                     FILE_PATH = FP;
                 else if ((attr & FileAttributes.Directory) == FileAttributes.Directory && attr.HasValue == true)
                 {
-                    if (string.IsNullOrEmpty(FILE_PATH) == false && string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)) == false)
+                    if (string.IsNullOrEmpty(FILE_NAME) == false && string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)) == false)
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                 }
             }
@@ -137,7 +139,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
                     
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -145,7 +147,7 @@ namespace FileReadWriterDAL
                    throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                Model.TecrotCartPLInfo_4_1 m_cart = GetTecrotCartPL(out Err,null);
+                Model.TecrotCartPLInfo_4_1 m_cart = GetTecrotCartPL(out Err, FILE_PATH);
 
                 if ((m_cart == null && Helper.IsFileNotExist(Err) == true) || (m_cart == null && string.IsNullOrWhiteSpace(Err) == true) || m_cart.CompareTo(t_cart) > 0)
                 {
@@ -255,7 +257,7 @@ namespace FileReadWriterDAL
             {
                 Model.TecrotCartPLInfo_4_1 m_cart = GetTecrotCartPL(out Err,null);
                 
-                if (m_cart.CompareTo(t_cart) > 0)
+                if (m_cart == null || m_cart.CompareTo(t_cart) > 0)
                 {
                     if (string.IsNullOrEmpty(FILE_PATH)) return false;
                     Type try_type = null;
@@ -284,7 +286,7 @@ namespace FileReadWriterDAL
 
                         if (WR_S != null && WR_S.Length > 0)
                         {
-                            Helper.WriteDataToFiles(FILE_PATH, WR_S.ToString(), 1255);
+                            return Helper.WriteDataToFiles(FILE_PATH, WR_S.ToString(), 1255);
                         }                        
                     }
                 }

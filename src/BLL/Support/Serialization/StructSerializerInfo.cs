@@ -225,7 +225,7 @@ namespace StructSerializer
             {
                 int tmpoff = attr.Position + INDEX_POSITION;
 
-                if (T.IsPrimitive)
+                if (T.IsPrimitive || T == typeof(System.Decimal))
                 {
                     if (T == typeof(System.Int32))
                         field.SetValue(obj, Convert.ToInt32(GetEnurableData(data, attr.Position + INDEX_POSITION, attr.Size)));
@@ -262,7 +262,7 @@ namespace StructSerializer
             {
                 int tmpoff = attr.Position + INDEX_POSITION;
 
-                if (T.IsPrimitive)
+                if (T.IsPrimitive || T == typeof(System.Decimal))
                 {
                     if (T == typeof(System.Int32))
                         field.SetValue(obj, Convert.ToInt32(GetEnurableData(data, attr.Position + INDEX_POSITION, attr.Size)));
@@ -294,11 +294,11 @@ namespace StructSerializer
 
         public static string SetObjectDataByPosition(char[] data, Type T, object obj, StructElementAttribute attr, ref FieldInfo field, int INDEX_POSITION)
         {
-            if (data == null || data.Length == 0 || T == null || obj == null || attr == null || field == null || INDEX_POSITION <= 0)
+            if (data == null || data.Length == 0 || T == null || obj == null || attr == null || field == null || INDEX_POSITION < 0)
                 return "SetObjectData error: reference of object is NULL"; ;
             try
             {
-                if (T.IsPrimitive)
+                if (T.IsPrimitive || T == typeof(System.Decimal))
                 {
                     if (T == typeof(System.Int32))
                         field.SetValue(obj, Convert.ToInt32(GetEnurableData(data, INDEX_POSITION, attr.Size)));
@@ -497,7 +497,7 @@ namespace StructSerializer
 
                 tmp_data = new string(tmpArr);
 
-                if (ELEMENT_TYPE.IsPrimitive)
+                if (ELEMENT_TYPE.IsPrimitive || ELEMENT_TYPE == typeof(System.Decimal))
                 {
                     if (ELEMENT_TYPE == typeof(System.Int32))
                     {
@@ -726,6 +726,9 @@ namespace StructSerializer
 
         public CDateAndTimeShort(CDateAndTimeShort DT)
         {
+            Year = DT.Year;
+            Month = DT.Month;
+            Day = DT.Day;
             Hour = DT.Hour;
             Minute = DT.Minute;
             Second = DT.Second;

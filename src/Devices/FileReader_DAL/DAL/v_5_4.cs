@@ -17,6 +17,7 @@ namespace FileReadWriterDAL
     public class Vector_5_4 : IVector_5_4
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         public int INDEX_POSITION { get; set; }
@@ -28,6 +29,7 @@ namespace FileReadWriterDAL
             catch { FILE_PATH = null; }
             try { WD = ConfigurationManager.AppSettings["WorkingDirectory"].ToString(); }
             catch { WD = null; }
+            FILE_NAME = FILE_PATH;
         }
 
         public VectorInfo_5_4 GetVector_5_4(out string Err, string FP = null)
@@ -43,7 +45,7 @@ namespace FileReadWriterDAL
                 }
             }
             else
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
 
             if (string.IsNullOrEmpty(FILE_PATH))
             {
@@ -96,11 +98,11 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if (((att & FileAttributes.Directory) == FileAttributes.Directory) && (!string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))))
+                    if (((att & FileAttributes.Directory) == FileAttributes.Directory) && (!string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))))
                     {
 
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -126,14 +128,14 @@ namespace FileReadWriterDAL
                     catch { throw; }
                 }
                 else
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
 
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                VectorInfo_5_4 L_V4 = GetVector_5_4(out Err);
+                VectorInfo_5_4 L_V4 = GetVector_5_4(out Err, FILE_PATH);
 
                 if ((L_V4 == null && Helper.IsFileNotExist(Err))
                     || (L_V4 == null && string.IsNullOrWhiteSpace(Err)) || (L_V4.CompareTo(V4) > 0))
@@ -250,7 +252,7 @@ namespace FileReadWriterDAL
             {
                 VectorInfo_5_4 L_V4 = GetVector_5_4(out Err);
 
-                if (L_V4.CompareTo(V4) > 0)
+                if (L_V4 == null || L_V4.CompareTo(V4) > 0)
                 {
                     System.Type T = null;
 
@@ -280,7 +282,7 @@ namespace FileReadWriterDAL
                         if (S_B != null && S_B.Length > 0)
                         {
 
-                            Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
+                            return Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
                         }
 
                     }

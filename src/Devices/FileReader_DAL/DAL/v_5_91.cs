@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class Vector_5_91 : IVector_5_91
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         public int INDEX_POSITION { get; set; }
@@ -26,6 +27,7 @@ namespace FileReadWriterDAL
             catch { FILE_PATH = null; }
             try { WD = ConfigurationManager.AppSettings["WorkingDirectory"].ToString(); }
             catch { WD = null; }
+            FILE_NAME = FILE_PATH;
         }
 
         public VectorInfo_5_91 GetVector_5_91(out string Err, string FP = null)
@@ -41,7 +43,7 @@ namespace FileReadWriterDAL
                 }
             }
             else
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
 
             if (string.IsNullOrEmpty(FILE_PATH))
             {
@@ -94,11 +96,11 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    if (((att & FileAttributes.Directory) == FileAttributes.Directory) && (!string.IsNullOrEmpty(FILE_PATH)
-                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH))))
+                    if (((att & FileAttributes.Directory) == FileAttributes.Directory) && (!string.IsNullOrEmpty(FILE_NAME)
+                        && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME))))
                     {
 
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -125,14 +127,14 @@ namespace FileReadWriterDAL
                     }
                 }
                 else
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
 
                 if (string.IsNullOrEmpty(FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                VectorInfo_5_91 L_V91 = GetVector_5_91(out Err);
+                VectorInfo_5_91 L_V91 = GetVector_5_91(out Err, FILE_PATH);
 
                 if ((L_V91 == null && Helper.IsFileNotExist(Err))
                     || (L_V91 == null && string.IsNullOrWhiteSpace(Err)) || (L_V91.CompareTo(V91) > 0))

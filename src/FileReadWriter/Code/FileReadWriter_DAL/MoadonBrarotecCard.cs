@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class MoadonBrarotecCard : IMoadonBrarotecCard
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
         public MoadonBrarotecCard()
         {
@@ -36,6 +37,7 @@ namespace FileReadWriterDAL
                 WD = null;
             }
 
+            FILE_NAME = FILE_PATH;
         }
         public MoadonBrarotecCardInfo_3_6_3 GetMoadonBrarotecCard(out string Err, string FP = null)
         {
@@ -54,7 +56,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -101,9 +103,9 @@ namespace FileReadWriterDAL
                 FILE_PATH = FP;
             }
                 // append filename if missing in FP
-            else if ((fa & FileAttributes.Directory) == FileAttributes.Directory && !string.IsNullOrEmpty(FILE_PATH) && !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+            else if ((fa & FileAttributes.Directory) == FileAttributes.Directory && !string.IsNullOrEmpty(FILE_NAME) && !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
             {
-                FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
             }
 
 
@@ -127,7 +129,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -136,7 +138,7 @@ namespace FileReadWriterDAL
                 }
 
 
-                MoadonBrarotecCardInfo_3_6_3 m_brarotec_org = GetMoadonBrarotecCard(out err);
+                MoadonBrarotecCardInfo_3_6_3 m_brarotec_org = GetMoadonBrarotecCard(out err, FILE_PATH);
 
                 // write only if file does not exist, is empty, or original compares greater than current
                 if 
@@ -242,7 +244,7 @@ namespace FileReadWriterDAL
             {
                 MoadonBrarotecCardInfo_3_6_3 m_brarotec_org = GetMoadonBrarotecCard(out err);
 
-                if (m_brarotec_org.CompareTo(m_brarotec) > 0)
+                if (m_brarotec_org == null || m_brarotec_org.CompareTo(m_brarotec) > 0)
                 {
                     if (string.IsNullOrEmpty(FILE_PATH)) return false;
 
@@ -266,7 +268,7 @@ namespace FileReadWriterDAL
                         }
                         if (sb != null && sb.Length > 0)
                         {
-                            Helper.WriteDataToFiles(FILE_PATH, sb.ToString(), 1255);
+                            return Helper.WriteDataToFiles(FILE_PATH, sb.ToString(), 1255);
                         }
                     }
 

@@ -222,7 +222,7 @@ namespace ModelData
             _ragilAuth = 1;
             _endPoint = 0;
             _uid = "";
-            _dateTime = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss");
+            _dateTime = System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
         }
         public String solekName
         {

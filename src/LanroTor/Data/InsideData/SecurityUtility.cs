@@ -99,6 +99,7 @@ namespace PelbeRo
             {
                 if (fs != null) fs.Close();
             }
+            if (Buffer == null) return null;
 
             SHA256 sha = new SHA256Managed();
 
@@ -184,6 +185,9 @@ namespace PelbeRo
                 DataProtectionScope scope = (protectionScope == 1 ? DataProtectionScope.CurrentUser : DataProtectionScope.LocalMachine);
 
                 byte[] unsecuredKey = DecryptData(bytearrayoutput, scope);
+
+                if (currentHash == null || unsecuredKey.Length != currentHash.Length)
+                    return false;
 
                 bool isValid = true;
                 for (int i = 0; i < unsecuredKey.Length; i++)

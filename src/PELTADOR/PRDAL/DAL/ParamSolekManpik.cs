@@ -15,6 +15,7 @@ namespace FileReadWriterDAL
     public class ParamSolekManpik : IParamSolekManpik
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
         private volatile object[] Resp = null;
         public ParamSolekManpik()
@@ -35,6 +36,7 @@ namespace FileReadWriterDAL
             {
                 this.WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         public Model.ParamSolekManpikInfo GetParamSolekManpik(out string Err, string FP = null)
@@ -54,7 +56,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                this.FILE_PATH = Helper.GetfullPath(this.FILE_PATH, this.WD);
+                this.FILE_PATH = Helper.GetfullPath(this.FILE_NAME, this.WD);
             }
             if (string.IsNullOrEmpty(this.FILE_PATH))
             {
@@ -100,10 +102,10 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((attr & FileAttributes.Directory) == FileAttributes.Directory &&
-                        !string.IsNullOrEmpty(FILE_PATH) &&
-                        !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                        !string.IsNullOrEmpty(FILE_NAME) &&
+                        !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                 }
             }
@@ -143,13 +145,13 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    this.FILE_PATH = Helper.GetfullPath(this.FILE_PATH, this.WD);
+                    this.FILE_PATH = Helper.GetfullPath(this.FILE_NAME, this.WD);
                 }
                 if (string.IsNullOrEmpty(this.FILE_PATH))
                 {
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
-                Model.ParamSolekManpikInfo IPARM_OLD = GetParamSolekManpik(out Err);
+                Model.ParamSolekManpikInfo IPARM_OLD = GetParamSolekManpik(out Err, FILE_PATH);
                 if ((IPARM_OLD == null && Helper.IsFileNotExist(Err)) || (IPARM_OLD == null && string.IsNullOrWhiteSpace(Err))
                     || IPARM_OLD.CompareTo(paramSolekManpik) > 0)
                 {
@@ -222,7 +224,7 @@ namespace FileReadWriterDAL
             {
                 string Err = "";
                 Model.ParamSolekManpikInfo IPARM_OLD = GetParamSolekManpik(out Err);
-                if (IPARM_OLD.CompareTo(paramSolekManpik) > 0)
+                if (IPARM_OLD == null || IPARM_OLD.CompareTo(paramSolekManpik) > 0)
                 {
                     if (string.IsNullOrEmpty(this.FILE_PATH))
                         return false;
@@ -247,7 +249,7 @@ namespace FileReadWriterDAL
                         }
                         if (SB != null && SB.Length > 0)
                         {
-                            PelbeRo.Helper.WriteDataToFiles(this.FILE_PATH, SB.ToString(), 1255);
+                            return PelbeRo.Helper.WriteDataToFiles(this.FILE_PATH, SB.ToString(), 1255);
                             return true;
                         }
                     }

@@ -18,6 +18,7 @@ namespace FileReadWriterDAL
     public class Data : IData
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         public Data()
@@ -58,6 +59,7 @@ namespace FileReadWriterDAL
             }
 
 
+            FILE_NAME = FILE_PATH;
         }
         /// <summary>
         /// This function used for read Data file.
@@ -74,7 +76,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
 
@@ -156,10 +158,10 @@ namespace FileReadWriterDAL
                 else
                 {
                     if ((fa & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory &&
-                        !string.IsNullOrEmpty(FILE_PATH) &&
-                        !string.IsNullOrEmpty(Path.GetFileName(FILE_PATH)))
+                        !string.IsNullOrEmpty(FILE_NAME) &&
+                        !string.IsNullOrEmpty(Path.GetFileName(FILE_NAME)))
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH));
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME));
                     }
                     else
                     {
@@ -187,7 +189,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))

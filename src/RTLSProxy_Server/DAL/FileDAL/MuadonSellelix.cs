@@ -20,6 +20,7 @@ namespace FileReadWriterDAL
     public class MuadonSellelix : IDAL.IMuadonSellelix_3_6_1
     {
         private string FILE_PATH;
+        private readonly string FILE_NAME;
         private string WD;
 
         public MuadonSellelix()
@@ -40,6 +41,7 @@ namespace FileReadWriterDAL
             {
                 WD = null;
             }
+            FILE_NAME = FILE_PATH;
         }
 
         /// <summary>
@@ -65,7 +67,7 @@ namespace FileReadWriterDAL
             }
             else
             {
-                FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
             if (string.IsNullOrEmpty(FILE_PATH))
@@ -119,10 +121,10 @@ namespace FileReadWriterDAL
                 else
                 {
                     if( (fa & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory &&
-                        !string.IsNullOrEmpty(FILE_PATH) &&
-                        !string.IsNullOrEmpty( Path.GetFileName(FILE_PATH) ) )
+                        !string.IsNullOrEmpty(FILE_NAME) &&
+                        !string.IsNullOrEmpty( Path.GetFileName(FILE_NAME) ) )
                     {
-                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_PATH) );
+                        FILE_PATH = Path.Combine(FP, Path.GetFileName(FILE_NAME) );
                     }
                 }
             }
@@ -151,7 +153,7 @@ namespace FileReadWriterDAL
                 }
                 else
                 {
-                    FILE_PATH = Helper.GetfullPath(FILE_PATH, WD);
+                    FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
                 }
 
                 if (string.IsNullOrEmpty(FILE_PATH))
@@ -159,7 +161,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                MuadonSellelixInfo_3_6_1 ism = GetMuadonSellelix(out Err, null);
+                MuadonSellelixInfo_3_6_1 ism = GetMuadonSellelix(out Err, FILE_PATH);
 
                 if ((ism == null && Helper.IsFileNotExist(Err)) ||
                     ism == null && string.IsNullOrWhiteSpace(Err) ||
@@ -279,7 +281,7 @@ namespace FileReadWriterDAL
             try
             {
                 Model.MuadonSellelixInfo_3_6_1 ism = GetMuadonSellelix(out Err, null);
-                if (ism.CompareTo(m_sellelix) > 0)
+                if (ism == null || ism.CompareTo(m_sellelix) > 0)
                 {
                     if (string.IsNullOrEmpty(FILE_PATH)) return false;
 
@@ -304,7 +306,7 @@ namespace FileReadWriterDAL
 
                         if (sb != null && sb.Length > 0)
                         {
-                            Helper.WriteDataToFiles(FILE_PATH, sb.ToString(), 1255);
+                            return Helper.WriteDataToFiles(FILE_PATH, sb.ToString(), 1255);
                         }
                     }
                 }
