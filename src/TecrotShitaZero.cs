@@ -142,6 +142,7 @@ namespace FileReadWriterDAL
                     {
                         return g.WriteToGenericObject<TecrotShitaZeroInfo_4_2>(t_zero, T_TYPE, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception ee)
@@ -241,6 +242,7 @@ namespace FileReadWriterDAL
                     }
             		if (str != null && str.Length > 0)
                         return Helper.WriteDataToFiles(FILE_PATH, str.ToString(), 1255);
+                    return false;
                 }
             }
             catch (Exception ee)

@@ -179,6 +179,7 @@ namespace FileReadWriterDAL
                     {
                         return gd.WriteToGenericObject<TkefimFutureInfo_6_3>(TFI, t, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch(Exception ex)

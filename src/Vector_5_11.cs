@@ -181,6 +181,7 @@ namespace FileReadWriterDAL
                     {
                         return gd.WriteToGenericObject<VectorInfo_5_11>(V11, t, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception ex)

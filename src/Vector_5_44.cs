@@ -192,6 +192,7 @@ namespace FileReadWriterDAL
                     {
                         return gd.WriteToGenericObject<VectorInfo_5_44>(V44, t, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception ex)

@@ -194,6 +194,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<MesparMoadonCalInfo_3_6_4>(m_cal, tp, Fi, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception e)

@@ -166,6 +166,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<TkefimIsraInfo_6_1>(TII, tp, Fi, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception e)

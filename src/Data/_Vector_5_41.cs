@@ -184,6 +184,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<VectorInfo_5_41>(V41, tp, Fi, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception e)

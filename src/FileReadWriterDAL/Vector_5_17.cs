@@ -158,6 +158,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject(V17, V17Type, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception E)

@@ -188,6 +188,7 @@ namespace FileReadWriterDAL
 					{
 						return GENERIC_DATA.WriteToGenericObject<VectorInfo_5_31>(V31, _type, FILE_PATH, "N");
 					}
+					return false;
 				}
 			}
 			catch (Exception ex)

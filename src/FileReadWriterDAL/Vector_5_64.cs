@@ -191,6 +191,7 @@ namespace FileReadWriterDAL
 					{
 						return GENERIC_DATA.WriteToGenericObject<VectorInfo_5_64>(V64, _type, FILE_PATH, "N");
 					}
+					return false;
 				}
 			}
 			catch (Exception ex)

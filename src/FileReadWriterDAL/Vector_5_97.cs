@@ -186,6 +186,7 @@ namespace FileReadWriterDAL
 					{
 						return GENERIC_DATA.WriteToGenericObject<VectorInfo_5_97>(V97, _type, FILE_PATH, "N");
 					}
+					return false;
 				}
 			}
 			catch (Exception ex)

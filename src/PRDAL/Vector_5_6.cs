@@ -172,6 +172,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<VectorInfo_5_6>(V6, ClassType, FILE_PATH);
                     }
+                    return false;
                 }
             }
             catch (Exception e)
@@ -259,6 +260,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<VectorInfo_5_6>(V6, ClassType, FILE_PATH);
                     }
+                    return false;
                 }
             }
             catch (Exception e)
@@ -314,6 +316,7 @@ namespace FileReadWriterDAL
                       {
                           return Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
                       }
+                    return false;
                 }
 
          

@@ -155,6 +155,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<VectorInfo_5_82>(V82, ClassType, FILE_PATH);
                     }
+                    return false;
                 }
             }
             catch (Exception e)

@@ -157,6 +157,7 @@ namespace FileReadWriterDAL
 
                         return genericData.WriteToGenericObject<VectorInfo1>(V1,data_type, FILE_PATH, "N");
                     }
+                    return false;
                 }
                
             }
@@ -205,6 +206,7 @@ namespace FileReadWriterDAL
                             return Helper.WriteDataToFiles(Helper.GetfullPath(vector == 1 ? FILE_PATH1 : FILE_PATH2, WD), new_line.ToString(), Serializer.encoding);
                         }
                     } 
+                    return false;
                 }
             }
             catch (Exception e)

@@ -148,6 +148,7 @@ namespace FileReadWriterDAL
 
                         return genericData.WriteToGenericObject<VectorInfo_5_81>(V81, data_type, FILE_PATH, "N");
                     }
+                    return false;
                 }
 
             }

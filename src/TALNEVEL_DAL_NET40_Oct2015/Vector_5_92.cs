@@ -141,6 +141,7 @@ namespace FileReadWriterDAL
 
                         return genericData.WriteToGenericObject<VectorInfo_5_92>(V92, data_type, FILE_PATH, "N");
                     }
+                    return false;
                 }
 
             }catch(Exception e)

@@ -169,6 +169,7 @@ namespace FileReadWriterDAL
                     {
                         return G_DATA.WriteToGenericObject<Model.TecrotShitaOneInfo_4_3>(T_ONE, ASS_T, FILE_PATH, "N");
                     }
+                    return false;
                         
                 }
             }
@@ -294,6 +295,7 @@ namespace FileReadWriterDAL
                                     );
                         }
                     }
+                    return false;
                 }
             }
             catch(Exception exc)

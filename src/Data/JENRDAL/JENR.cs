@@ -40,7 +40,7 @@ namespace FileReadWriterDAL
                     path = "";
                 }
 
-                if (path != "" && path.Substring(path.Length - 1, 1) != "\\")
+                if (!string.IsNullOrEmpty(path) && path.Substring(path.Length - 1, 1) != "\\")
                     path += "\\";
 
                 FILE_PATH = path + "JENR.txt";
@@ -188,6 +188,7 @@ namespace FileReadWriterDAL
                     {
                         return gData.WriteToGenericObject<JENRInfo>(JNI, ObjType, FILE_PATH);
                     }
+                    return false;
                 }
 
                  

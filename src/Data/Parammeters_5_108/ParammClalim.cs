@@ -151,6 +151,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject(param, PTType, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception E)
@@ -272,9 +273,9 @@ namespace FileReadWriterDAL
                         if (Builder != null && Builder.Length > 0)
                         {
                             return Helper.WriteDataToFiles(FILE_PATH, Builder.ToString(), 1255);
-                            return true;
                         }
                     }
+                    return false;
                 }
                 else return true;
             }

@@ -41,7 +41,7 @@ namespace FileReadWriterDAL
                     path = "";
                 }
 
-                if (path != "" && path.Substring(path.Length - 1, 1) != "\\")
+                if (!string.IsNullOrEmpty(path) && path.Substring(path.Length - 1, 1) != "\\")
                     path += "\\";
 
                 FILE_PATH = path + "START.XML";
@@ -169,6 +169,7 @@ namespace FileReadWriterDAL
                             return Helper.WriteDataToFiles(FILE_PATH, DIR);
                         }
                     }
+                    return false;
                 }
             }
             catch(Exception ex)

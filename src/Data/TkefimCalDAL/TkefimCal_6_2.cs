@@ -170,6 +170,7 @@ namespace FileReadWriterDAL
                     {
                         return gData.WriteToGenericObject<TkefimCalInfo_6_2>(TCI, ObjType, FILE_PATH);
                     }
+                    return false;
                 }
                 // Else do nothing...
             }

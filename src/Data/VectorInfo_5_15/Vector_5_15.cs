@@ -158,6 +158,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject(V15, V15Type, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception E)

@@ -173,6 +173,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject(V18, V18Type, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception E)

@@ -247,6 +247,7 @@ namespace FileReadWriterDAL
                         V90 = GetRedefinesFields(V90);
                         return gData.WriteToGenericObject<VectorInfo_5_90>(V90, ObjType, FILE_PATH);
                     }
+                    return false;
                 }
                 // else DO nothing
             }

@@ -158,6 +158,7 @@ namespace FileReadWriterDAL
                     {
                         return g.WriteToGenericObject<Model.ParammSolekCartTayarInfo>(tayar, T, this.FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception gx)
@@ -289,10 +290,10 @@ namespace FileReadWriterDAL
                         if (s_b != null && s_b.Length > 0)
                         {
                             return PelbeRo.Helper.WriteDataToFiles(FILE_PATH, s_b.ToString(), 1255);
-                            return true;
 
                         }
                     }
+                    return false;
                 }
                 else
                     return true;

@@ -154,6 +154,7 @@ namespace FileReadWriterDAL
                         return gD.WriteToGenericObject(T_TAYAR, t, this.FILE_PATH);
 
                     }
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -269,6 +270,7 @@ namespace FileReadWriterDAL
                         if (S_B != null && S_B.Length > 0)
                             return PelbeRo.Helper.WriteDataToFiles(FILE_PATH, S_B.ToString(), 1255);
                     }
+                    return false;
                 }
             }
             catch (Exception ex)

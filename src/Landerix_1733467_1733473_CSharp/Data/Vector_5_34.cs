@@ -155,6 +155,7 @@ namespace FileReadWriterDAL
                       return  gD.WriteToGenericObject(V34, t, this.FILE_PATH);
 
                     }
+                    return false;
                 }
             }
             catch (Exception ex)

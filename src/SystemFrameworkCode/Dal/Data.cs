@@ -106,6 +106,7 @@ namespace FileReadWriterDAL
                     System.Reflection.Assembly ass = DALFactory.DataAccess.CreateDynamicMishudarMasof(out GDF_type);
                     GenericData GD = new GenericData();
                     if (GDF_type != null && !string.IsNullOrEmpty(FILE_PATH)) { return GD.WriteToGenericObject<Model.DynamicMishudarMasofInfo>(D_MASOF, GDF_type, FILE_PATH, "N"); }
+                    return false;
                 }
             }
             catch (Exception ex)

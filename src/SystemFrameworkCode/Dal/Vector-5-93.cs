@@ -107,6 +107,7 @@ namespace FileReadWriterDAL
                     System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
                     GenericData GD = new GenericData();
                     if (GDF_type != null && !string.IsNullOrEmpty(FILE_PATH)) { return GD.WriteToGenericObject<Model.VectorInfo_5_93>(V93, GDF_type, FILE_PATH, "N"); }
+                    return false;
                 }
             }
             catch (Exception ex)

@@ -161,6 +161,7 @@ namespace FileReadWriterDAL
                     {
                         return save_Tecrot_Cart_PL.WriteToGenericObject<Model.TecrotCartPLInfo_4_1>(t_cart, to_be_saved, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -289,6 +290,7 @@ namespace FileReadWriterDAL
                             return Helper.WriteDataToFiles(FILE_PATH, WR_S.ToString(), 1255);
                         }                        
                     }
+                    return false;
                 }
             }
             catch (Exception ex)

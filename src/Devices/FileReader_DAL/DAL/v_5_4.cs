@@ -149,6 +149,7 @@ namespace FileReadWriterDAL
                     {
                         return genericData.WriteToGenericObject<VectorInfo_5_4>(V4, T, FILE_PATH);
                     }
+                    return false;
                 }
 
 
@@ -286,6 +287,7 @@ namespace FileReadWriterDAL
                         }
 
                     }
+                    return false;
                 }
 
 

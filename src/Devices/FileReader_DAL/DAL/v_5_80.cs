@@ -149,6 +149,7 @@ namespace FileReadWriterDAL
                     {
                         return genericData.WriteToGenericObject<VectorInfo_5_80>(V80, T, FILE_PATH);
                     }
+                    return false;
                 }
 
 

@@ -148,6 +148,7 @@ namespace FileReadWriterDAL
                     {
                         return genericData.WriteToGenericObject<VectorInfo_5_91>(V91, T, FILE_PATH);
                     }
+                    return false;
                 }
 
 

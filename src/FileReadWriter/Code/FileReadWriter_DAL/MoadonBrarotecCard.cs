@@ -158,6 +158,7 @@ namespace FileReadWriterDAL
                     {
                         return GD.WriteToGenericObject<MoadonBrarotecCardInfo_3_6_3>(m_brarotec, typeMLEUMI, FILE_PATH, "N");
                     }
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -272,6 +273,7 @@ namespace FileReadWriterDAL
                         }
                     }
 
+                    return false;
                 }
             }
             catch (Exception ex)

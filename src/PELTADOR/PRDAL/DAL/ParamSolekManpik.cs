@@ -160,6 +160,7 @@ namespace FileReadWriterDAL
                     GenericData GD = new GenericData();
                     if (ImanpikTYPE != null && !string.IsNullOrEmpty(this.FILE_PATH))
                         return GD.WriteToGenericObject<Model.ParamSolekManpikInfo>(paramSolekManpik, ImanpikTYPE, this.FILE_PATH, "N");
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -250,9 +251,9 @@ namespace FileReadWriterDAL
                         if (SB != null && SB.Length > 0)
                         {
                             return PelbeRo.Helper.WriteDataToFiles(this.FILE_PATH, SB.ToString(), 1255);
-                            return true;
                         }
                     }
+                    return false;
                 }
                 return true;
             }

@@ -213,6 +213,7 @@ namespace FileReadWriterDAL
                             return g_data.WriteToGenericObject(d, type, FILE_PATH, "N");
                         }
                     }
+                    return false;
                 }
             }
             catch (Exception e)

@@ -178,6 +178,7 @@ namespace FileReadWriterDAL
                             return g_data.WriteToGenericObject(m_sellelix, type, FILE_PATH, "N");
                         }
                     }
+                    return false;
                 }
             }
             catch (Exception e)
@@ -309,6 +310,7 @@ namespace FileReadWriterDAL
                             return Helper.WriteDataToFiles(FILE_PATH, sb.ToString(), 1255);
                         }
                     }
+                    return false;
                 }
             }
             catch (Exception e)
