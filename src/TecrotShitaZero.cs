@@ -310,7 +310,7 @@ namespace FileReadWriterDAL
             {
                 try
                 {
-                    IEnumerable<string> NEXT_RECORDs = File.ReadAllLines(FILE_PATH).Where(line => !string.IsNullOrWhiteSpace(line));
+                    IEnumerable<string> NEXT_RECORDs = File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
                     foreach (string line in NEXT_RECORDs)
                     {
                         O_O = TecrotShitaZeroTypes(line.ToString(), H_TYPE);

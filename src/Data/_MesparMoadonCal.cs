@@ -284,7 +284,7 @@ namespace FileReadWriterDAL
                 {
 
 
-                    var lines = System.IO.File.ReadAllLines(FILE_PATH).Where(line => false == string.IsNullOrWhiteSpace(line));
+                    var lines = System.IO.File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => false == string.IsNullOrWhiteSpace(line));
 
                     foreach (var line in lines)
                     {

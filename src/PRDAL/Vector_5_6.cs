@@ -365,13 +365,14 @@ namespace FileReadWriterDAL
                     if (STRUCT_ELMT == null) { continue; }
                     if (T == typeof(string) || T.IsPrimitive)
                     {
-                        S_B.Append(Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), STRUCT_ELMT.Size, true, true));
+                        S_B.Append(Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), STRUCT_ELMT.Size, T == typeof(string) ? STRUCT_ELMT.IsNumeric : true, T == typeof(string) ? STRUCT_ELMT.IsNumeric : true));
                     }
                     else if (T.IsArray)
                     {
                         if (T.GetElementType().IsPrimitive || T.GetElementType() == typeof(string))
                         {
-                            S_B.Append(Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), STRUCT_ELMT.Size, true, true));
+                            foreach (object E in (Array)NEXT_FIELD.GetValue(V))
+                                S_B.Append(Helper.GetFormatData(E.ToString(), STRUCT_ELMT.Size, T.GetElementType() == typeof(string) ? STRUCT_ELMT.IsNumeric : true, T.GetElementType() == typeof(string) ? STRUCT_ELMT.IsNumeric : true));
                         }
                         else
                         {

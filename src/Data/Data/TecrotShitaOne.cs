@@ -401,7 +401,7 @@ namespace FileReadWriterDAL
                 try
                 {
                     //read all Lines from file
-                    var lines = File.ReadAllLines(FILE_PATH).Where(line => !string.IsNullOrWhiteSpace(line));
+                    var lines = File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
                     foreach (var l in lines)
                     {
                         TECROT_SHITA_ONE = TecrotShitaOneTypes(l.ToString(), TSO_TY);

@@ -81,7 +81,7 @@ namespace FileReadWriterDAL
             }
             try
             {
-                using (StreamReader str = new StreamReader(FILE_PATH))
+                using (StreamReader str = new StreamReader(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)))
                 {
                   string data=  str.ReadToEnd();
                     StI = GetObject(data);

@@ -451,7 +451,7 @@ namespace FileReadWriterDAL
 
                 try
                 {
-                    var parmSInfoLines = from line in File.ReadAllLines(this.FILE_PATH)
+                    var parmSInfoLines = from line in File.ReadAllLines(this.FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding))
                                      where !string.IsNullOrWhiteSpace(line)
                                      select new { Line = line, TayarRecord = GetParammSolekCartTayarTypes(line, T) } into m
                                      select new Model.ParammSolekCartTayarInfo()

@@ -359,7 +359,7 @@ namespace FileReadWriterDAL
             {
                 try
                 {
-                    var fileLines = System.IO.File.ReadAllLines(this.FILE_PATH).Where(line => !string.IsNullOrWhiteSpace(line));
+                    var fileLines = System.IO.File.ReadAllLines(this.FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
 
                     foreach (var line in fileLines)
                     {

@@ -144,7 +144,7 @@ namespace FileReadWriterDAL
                     if (SEA == null) { continue; }
                     if (FieldType == typeof(string) || FieldType.IsPrimitive)
                     {
-                        S_B.Append(PelbeRo.Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), SEA.Size, FieldType == typeof(string) ? SEA.IsNumeric : true, FieldType == typeof(string) ? SEA.IsNumeric : true));
+                        S_B.Append(PelbeRo.Helper.GetFormatData(Convert.ToString(NEXT_FIELD.GetValue(V)), SEA.Size, FieldType == typeof(string) ? SEA.IsNumeric : true, FieldType == typeof(string) ? SEA.IsNumeric : true));
                     }
                     else if (FieldType == typeof(DateTime))
                     {
@@ -161,7 +161,7 @@ namespace FileReadWriterDAL
                             FIELD_INFO = FIELD_INFO.OrderBy(F => F.MetadataToken).ToArray();
                             foreach (FieldInfo FINF in FIELD_INFO)
                             {
-                                GetWriteGenericData(O, FINF, ref S_B);
+                                GetWriteGenericData(O, FINF, DT_PREF, ref S_B);
                             }
                         }
                         else if (FieldType.IsArray)
@@ -172,7 +172,7 @@ namespace FileReadWriterDAL
                                 Array N_A = (Array)NEXT_FIELD.GetValue(V);
                                 for (int i = 0; i < N_A.Length; i++)
                                 {
-                                    S_B.Append(PelbeRo.Helper.GetFormatData(N_A.GetValue(i).ToString(), SEA.Size, FieldType.GetElementType() == typeof(string) ? false : true, FieldType.GetElementType() == typeof(string) ? false : true));
+                                    S_B.Append(PelbeRo.Helper.GetFormatData(Convert.ToString(N_A.GetValue(i)), SEA.Size, FieldType.GetElementType() == typeof(string) ? false : true, FieldType.GetElementType() == typeof(string) ? false : true));
                                 }
                             }
                             else
@@ -187,7 +187,7 @@ namespace FileReadWriterDAL
                                     FIELD_INFO = FIELD_INFO.OrderBy(F => F.MetadataToken).ToArray();
                                     foreach (FieldInfo FINF in FIELD_INFO)
                                     {
-                                        GetWriteGenericData(N_A[i], FINF, ref S_B);
+                                        GetWriteGenericData(N_A[i], FINF, DT_PREF, ref S_B);
                                     }
                                 }
                             }
@@ -212,7 +212,7 @@ namespace FileReadWriterDAL
                     if (SEA == null) { continue; }
                     if (FieldType == typeof(string) || FieldType.IsPrimitive)
                     {
-                        S_B.Append(PelbeRo.Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), SEA.Size, FieldType == typeof(string) ? false : true, FieldType == typeof(string) ? false : true));
+                        S_B.Append(PelbeRo.Helper.GetFormatData(Convert.ToString(NEXT_FIELD.GetValue(V)), SEA.Size, FieldType == typeof(string) ? false : true, FieldType == typeof(string) ? false : true));
                     }
                     else if (FieldType == typeof(DateTime))
                     {
@@ -240,7 +240,7 @@ namespace FileReadWriterDAL
                                 Array N_A = (Array)NEXT_FIELD.GetValue(V);
                                 for (int i = 0; i < N_A.Length; i++)
                                 {
-                                    S_B.Append(PelbeRo.Helper.GetFormatData(N_A.GetValue(i).ToString(), SEA.Size, FieldType.GetElementType() == typeof(string) ? false : true, FieldType.GetElementType() == typeof(string) ? false : true));
+                                    S_B.Append(PelbeRo.Helper.GetFormatData(Convert.ToString(N_A.GetValue(i)), SEA.Size, FieldType.GetElementType() == typeof(string) ? false : true, FieldType.GetElementType() == typeof(string) ? false : true));
                                 }
                             }
                             else
@@ -634,6 +634,8 @@ namespace FileReadWriterDAL
                             {
                                 if (FieldType.GetElementType() == typeof(string))
                                     TEMP_ARR.SetValue(StructSerializer.Serializer.GetEnurableData<string>(Data, INDEX_POSITION, SEA.Size, FieldType.GetElementType(), SEA, NEXT_FIELD, IS_TANDEM), j);
+                                else
+                                    TEMP_ARR.SetValue(StructSerializer.Serializer.GetEnurableData<object>(Data, INDEX_POSITION, SEA.Size, FieldType.GetElementType(), SEA, NEXT_FIELD), j);
                                 INDEX_POSITION = INDEX_POSITION + SEA.Size;//IMPORTANT
                             }
                             NEXT_FIELD.SetValue(Obj, TEMP_ARR);

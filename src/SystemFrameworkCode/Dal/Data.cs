@@ -310,7 +310,7 @@ namespace FileReadWriterDAL
             Model.DynamicMishudarMasofInfo MMI = null;
             if (typeMishudarMasof != null && masofAss != null)
             {
-                var MLines = from line in File.ReadAllLines(FILE_PATH) where !string.IsNullOrWhiteSpace(line) select new { line, masofRecord = GetMishudarMasofTypes(line, typeMishudarMasof) };
+                var MLines = from line in File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)) where !string.IsNullOrWhiteSpace(line) select new { line, masofRecord = GetMishudarMasofTypes(line, typeMishudarMasof) };
                 var MDynamics = from m in MLines select new Model.DynamicMishudarMasofInfo { date = PelbeRo.Helper.GetShortDate(m.masofRecord[1].ToString(), "N"), time = int.Parse(m.masofRecord[2]), BlackListGen = int.Parse(m.masofRecord[3]), USD_rate = int.Parse(m.masofRecord[4]), Filler = m.masofRecord[5].ToString() };
                 foreach (var elem in MDynamics)
                 {

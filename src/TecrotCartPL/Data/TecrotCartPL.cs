@@ -408,7 +408,7 @@ namespace FileReadWriterDAL
             {
                 try
                 {
-                    var fileread = File.ReadAllLines(FILE_PATH).Where(line => (string.IsNullOrWhiteSpace(line) == false));
+                    var fileread = File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => (string.IsNullOrWhiteSpace(line) == false));
 
                     foreach (var Line in fileread)
                     {

@@ -570,7 +570,7 @@ namespace DALFactory
             if (index > -1)
                 clsName = clsName.Substring(0, index);
             string whoClassName = pathDAL + ".GenericConverterData<" + clsName + ">";
-            return (IGenericData<T>)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            return (IGenericData<T>)Activator.CreateInstance(Assembly.Load(pathDAL).GetType(pathDAL + ".GenericConverterData`1").MakeGenericType(typeof(T)));
         }
 
         public static Assembly GetAssemblyTypeDataInfo(out Type T)

@@ -350,7 +350,7 @@ namespace FileReadWriterDAL
             {
                 try
                 {
-                    var lines = File.ReadAllLines(FILE_PATH).Where(line => !string.IsNullOrWhiteSpace(line));
+                    var lines = File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
                     foreach (var line in lines)
                     {
                         MLEUMI_CARD = GetMoadonBrarotecCardTypes(line.ToString(), typeMLEUMI, null, 0);

@@ -582,7 +582,7 @@ namespace FileReadWriterDAL
                 try
                 {
 
-                    IEnumerable<String> lineData = File.ReadAllLines(this.FILE_PATH).Where(line => !string.IsNullOrWhiteSpace(line));
+                    IEnumerable<String> lineData = File.ReadAllLines(this.FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
 
                     foreach (string line in lineData)
                     {
@@ -610,7 +610,7 @@ namespace FileReadWriterDAL
                 try
                 {
 
-                    IEnumerable<String> lineData = File.ReadAllLines(this.FILE_PATH).Where(line => !string.IsNullOrWhiteSpace(line));
+                    IEnumerable<String> lineData = File.ReadAllLines(this.FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
                     var ParamSolek = from line in lineData
                                      select new { solekRecord = line, lineArray = GetParamSolekManpikTypes(line, T_SOLEK) };
 

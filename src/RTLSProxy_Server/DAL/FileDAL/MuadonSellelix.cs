@@ -388,7 +388,7 @@ namespace FileReadWriterDAL
             {
                 try
                 {
-                    var lines = from line in File.ReadAllLines(FILE_PATH)
+                    var lines = from line in File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding))
                                 where !string.IsNullOrWhiteSpace(line)
                                 select line;
 
