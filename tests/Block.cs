@@ -32,6 +32,18 @@ namespace Tests
             return v;
         }
 
+        /// <summary>
+        /// A legacy write route (no FP) creates the settings' file when there is none yet
+        /// </summary>
+        public static void LegacyWriteCreatesTheFile(string settingsKey, Func<bool> write)
+        {
+            Directory.CreateDirectory("data");
+            string file = Path.Combine("data", System.Configuration.ConfigurationManager.AppSettings[settingsKey]);
+            File.Delete(file);
+            Assert.True(write());
+            Assert.True(new FileInfo(file).Length > 0);
+        }
+
         public static string Repeat(string s, int count)
         {
             return new StringBuilder().Insert(0, s, count).ToString();

@@ -1,3 +1,5 @@
+using System;
+using System.Configuration;
 using System.IO;
 using Model;
 using ModelInsideData;
@@ -54,6 +56,57 @@ namespace Tests
             Assert.True(File.Exists(other));
             string Err;
             Assert.Equal(0, bll.GetStartInfo(out Err, other).CompareTo(s));
+        }
+
+        [Fact]
+        public void AfterACallWithFP_ACallWithoutFPUsesTheSettingsFileAgain()
+        {
+            var v18 = new BLL.Vector_5_18();
+            WithoutFPTheSettingsFileAgain("Vector18", v18.GetObject("0002    ISRACARD        DINERS          "), v18.WriteToVectorInfo_5_18);
+            var v90 = new BLL.Vector_5_90();
+            WithoutFPTheSettingsFileAgain("Vector90", v90.GetObject("0002" + "0003" + "458000458099160102112345  " + "530000530199160203267890  "), v90.WriteToVectorInfo_5_90);
+            var start = new BLL.Start();
+            WithoutFPTheSettingsFileAgain("START", start.GetObject(RecordTests.StartXml), start.WriteToStartInfo);
+        }
+
+        static void WithoutFPTheSettingsFileAgain<T>(string key, T v, Func<T, string, bool> write)
+        {
+            Directory.CreateDirectory("data");
+            string settingsFile = Path.Combine("data", ConfigurationManager.AppSettings[key]);
+            string dir = TempFolder.Create();
+            Assert.True(write(v, Path.Combine(dir, "other.txt")));
+            File.Delete(settingsFile);
+            Assert.True(write(v, null));
+            Assert.True(File.Exists(settingsFile));
+            // a folder as FP takes the settings' file name, not the one given before
+            Assert.True(write(v, dir));
+            Assert.True(File.Exists(Path.Combine(dir, Path.GetFileName(settingsFile))));
+        }
+
+        [Fact]
+        public void WriteIntoAMissingFolder_ReportsFailure()
+        {
+            var bll = new BLL.Vector_5_91();
+            string file = Path.Combine(TempFolder.Create(), "no", "such", "v91.txt");
+            Assert.False(bll.WriteToVectorInfo_5_91(bll.GetObject("0001    01SOLEK ONE   "), file));
+        }
+
+        [Fact]
+        public void WithoutSTARTOrWorkingDirectorySettings_StartAndJENRStillLoad()
+        {
+            string config = Path.Combine(TempFolder.Create(), "bare.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"AppDAL\" value=\"Model\" /><add key=\"AppDALData\" value=\"ModelInsideData\" />"
+                + "<add key=\"AssDAL\" value=\"FileReadWriterDAL\" /><add key=\"encoding\" value=\"1255\" /></appSettings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("bare", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                Assert.NotNull(domain.CreateInstance("FileReadWriterDAL", "FileReadWriterDAL.Start"));
+                Assert.NotNull(domain.CreateInstance("FileReadWriterDAL", "FileReadWriterDAL.JENR"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using DALFactory;
 using Model;
 using Xunit;
 
@@ -19,6 +20,7 @@ namespace Tests
             var v = Block.RoundTrip("20261210" + "1" + "002" + entry1 + entry2, bll.GetObject, bll.GetDataFromObject, bll.WriteToTecrotCartPL, bll.GetTecrotCartPL);
             Assert.Equal(new DateTime(2026, 12, 10), v.floor_PL_date);
             Assert.Equal(4000, v.floor_defs[1].shekel_floor[39].refund_floor);
+            Block.LegacyWriteCreatesTheFile("TekrotCartPL", () => ((FileReadWriterDAL.TecrotCartPL)DataAccess.CreateTecrotCartPL()).WriteToTecrotCartPL1(v));
         }
 
         [Fact]
@@ -29,6 +31,7 @@ namespace Tests
             var v = Block.RoundTrip("20261211" + "002" + "F" + "0102" + Block.Repeat("000100", 9) + "FILLER" + "0304" + Block.Repeat("000200", 9) + "FILLER",
                 bll.GetObject, bll.GetDataFromObject, bll.WriteToTecrotShitaZero, bll.GetTecrotShitaZero);
             Assert.Equal(200, v.local_floors[1].debit_imm_offline_floor);
+            Block.LegacyWriteCreatesTheFile("TecrotShitaZero", () => ((FileReadWriterDAL.TecrotShitaZero)DataAccess.CreateTecrotShitaZero()).WriteToTecrotShitaZero1(v));
         }
 
         [Fact]
@@ -40,6 +43,7 @@ namespace Tests
                 bll.GetObject, bll.GetDataFromObject, bll.WriteToTecrotShitaOne, bll.GetTecrotShitaOne);
             Assert.Equal(20, v.local_floorsTSO[1].cnp_percent);
             Assert.Equal(3000, v.local_floorsTSO[1].shekel_floorTSO[9].floor);
+            Block.LegacyWriteCreatesTheFile("TecrotShitaOne", () => ((FileReadWriterDAL.TecrotShitaOne)DataAccess.CreateTecrotShitaOne()).WriteToTecrotShitaOne1(v));
         }
 
         [Fact]
@@ -51,6 +55,7 @@ namespace Tests
                 bll.GetObject, bll.GetDataFromObject, bll.WriteToTekrotCartTayar, bll.GetTekrotCartTayar);
             Assert.Equal(new DateTime(2026, 12, 13), v.floor_tourist_date);
             Assert.Equal(200, v.tourist_floors[1].delek_floor);
+            Block.LegacyWriteCreatesTheFile("TekrotCartTayar", () => ((FileReadWriterDAL.TekrotCartTayar)DataAccess.CreateTekrotCartTayar()).WriteToTekrotCartTayar1(v));
         }
 
         [Fact]
@@ -87,6 +92,7 @@ namespace Tests
             var bll = new BLL.MuadonSellelix();
             var v = Block.RoundTrip("20270104" + "002" + "F" + "10001999" + "20002999", bll.GetObject, bll.GetDataFromObject, bll.WriteChangesToMuadonSellelix, bll.GetMuadonSellelix);
             Assert.Equal(2999, v.ARR_M_SELLELIX[1].club_group_end);
+            Block.LegacyWriteCreatesTheFile("MuadonSellelix", () => ((FileReadWriterDAL.MuadonSellelix)DataAccess.CreateMuadonSellelixInstance()).WriteMuadonSellelix1(v));
         }
 
         [Fact]
@@ -95,6 +101,7 @@ namespace Tests
             var bll = new BLL.MoadonBrarotecCard();
             var v = Block.RoundTrip("20270105" + "002" + "F" + "100000199999" + "200000299999", bll.GetObject, bll.GetDataFromObject, bll.WriteMoadonBrarotecCard, bll.GetMoadonBrarotecCard);
             Assert.Equal(200000, v.ARR_M_BRAROTEC[1].club_group_start);
+            Block.LegacyWriteCreatesTheFile("MuadonBrarotecCard", () => ((FileReadWriterDAL.MoadonBrarotecCard)DataAccess.CreateMoadonBrarotecCard()).WriteMoadonBrarotecCard1(v));
         }
 
         [Fact]
@@ -120,6 +127,14 @@ namespace Tests
             Assert.Equal("GIFT005", v.parmData[0].gift_list_def[4]);
             Assert.Equal(10000, v.parmData[0].min_amount);
             Assert.Equal(300, v.parmData[1].contactless_min_receipt_sum);
+
+            // a change in small_amount_inq alone is a change to write
+            string file = System.IO.Path.Combine(TempFolder.Create(), "params.txt");
+            Assert.True(bll.WriteChangesToParamSolekManpik(v, file));
+            v.parmData[0].small_amount_inq = 1;
+            Assert.True(bll.WriteChangesToParamSolekManpik(v, file));
+            string Err;
+            Assert.Equal(1, bll.GetParamSolekManpik(out Err, file).parmData[0].small_amount_inq);
         }
 
         [Fact]
@@ -132,6 +147,7 @@ namespace Tests
                 bll.GetObject, bll.GetDataFromObject, bll.WriteChangesToParamSolekManpikTayar, bll.GetParamSolekManpikTayar);
             Assert.Equal(700, v.touristParams[1].floor_limit);
             Assert.Equal(36, v.touristParams[0].max_no_pay);
+            Block.LegacyWriteCreatesTheFile("EVMTayar", () => ((FileReadWriterDAL.ParammSolekCartTayar)DataAccess.CreateParammSolekCartTayarInstance()).WriteParammSolekCartTayar1(v));
         }
 
         [Fact]
@@ -144,6 +160,7 @@ namespace Tests
             var v = Block.RoundTrip(line, bll.GetObject, bll.GetDataFromObject, bll.WriteParammClalim, bll.GetParammClalim);
             Assert.Equal("7654321", v.telephon_number_2);
             Assert.Equal(1000, v.num_of_neg_records);
+            Block.LegacyWriteCreatesTheFile("EVMParamClal", () => ((FileReadWriterDAL.ParammClalim)DataAccess.CreateParammClalimInstance()).WriteParammClalim1(v));
         }
 
         [Fact]

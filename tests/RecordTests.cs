@@ -39,6 +39,11 @@ namespace Tests
             Assert.True(bll.WriteToStartInfo(s, file));
             string Err;
             Assert.Equal(0, bll.GetStartInfo(out Err, file).CompareTo(s));
+
+            // Hebrew text comes back from the file in code page 1255
+            s.PrintDescription = "קבלה";
+            Assert.True(bll.WriteToStartInfo(s, file));
+            Assert.Equal("קבלה", bll.GetStartInfo(out Err, file).PrintDescription);
         }
 
         [Fact]
@@ -74,6 +79,7 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 12, 10), d.FileOpenDate);
             string formatted = bll.GetDataFromGenericObjectB(d);
             Assert.Equal(0, bll.GetGenericObject(formatted).CompareTo(d));
+            Assert.Equal(0, DALFactory.DataAccess.CreateGenericData<DataInfo>().GetGenericObject(DataLine).CompareTo(d));
         }
 
         [Fact]
@@ -120,6 +126,8 @@ namespace Tests
 
             File.WriteAllText(file, "0002    ISRACARD        DINERS          ".Replace('D', 'X'));
             Assert.False(SecurityUtility.CheckAshEMVFile(file, out Err));
+            File.Delete(file);
+            Assert.False(SecurityUtility.CheckAshEMVFile(file, out Err));
         }
 
         [Fact]
@@ -143,6 +151,8 @@ namespace Tests
             copy.WriteRecord(second);
             copy.CloseFile();
             Assert.Equal("53260000000000000017", File.ReadAllText(copy.FileName));
+
+            Assert.False(new NegFile(Path.Combine(dir, "missing")).OpenFile(false, FileAccess.Read));
         }
 
         [Fact]
@@ -152,6 +162,7 @@ namespace Tests
             var shortDate = new CDateAndTimeShort(dt);
             Assert.Equal(26, shortDate.Year);
             Assert.Equal(dt, (DateTime)shortDate);
+            Assert.Equal(dt, (DateTime)new CDateAndTimeShort(shortDate));
             Assert.Equal(new DateTime(1995, 3, 4, 5, 6, 7), (DateTime)new CDateAndTimeShort(new DateTime(1995, 3, 4, 5, 6, 7)));
 
             Assert.Equal(dt.Date, new CDateOnlyLong(dt).Date());
@@ -174,6 +185,7 @@ namespace Tests
             Assert.Equal("שלום 123", Helper.IsContainDigitsHebReversConverter("םולש 123"));
             Assert.Equal("0012", Helper.GetFormatData("12", 4, true, true));
             Assert.Equal("AB  ", Helper.GetFormatData("AB", 4, false, false));
+            Assert.Equal(0, Helper.GetEnurableNullData((string)null));
         }
     }
 }

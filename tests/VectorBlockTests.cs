@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using DALFactory;
 using Model;
 using Xunit;
 
@@ -22,6 +23,7 @@ namespace Tests
                 (x, fp) => bll.WriteToVector1(x, vector, fp), (out string Err, string fp) => bll.GetVector1(vector, out Err, fp));
             Assert.Equal(7, v.isra_vec1_gen);
             Assert.Equal(6, v.repeat[1].name_entry);
+            Block.LegacyWriteCreatesTheFile("Vector" + vector, () => ((FileReadWriterDAL.Vector1)DataAccess.CreateVector1()).WriteToVector2(v, vector));
         }
 
         [Fact]
@@ -30,6 +32,7 @@ namespace Tests
             var bll = new BLL.Vector4();
             var v = Block.RoundTrip("0002    VISA CARD       MASTERCARD      ", bll.GetObject, bll.GetDataFromObject, bll.WriteToVector_5_4, bll.GetVector_5_4);
             Assert.Equal("MASTERCARD      ", v.card_name[1]);
+            Block.LegacyWriteCreatesTheFile("Vector4", () => ((FileReadWriterDAL.Vector_5_4)DataAccess.CreateVector4()).WriteToVector_5_4x(v));
         }
 
         [Fact]
@@ -40,6 +43,9 @@ namespace Tests
                 bll.GetObject, bll.GetDataFromObject, bll.WriteToVectorInfo_5_6, bll.GetVector_5_6);
             Assert.Equal(2, v.repeat[1].brand);
             Assert.Equal(1, v.repeat[0].code_and_operation[0].operation);
+            var dal = (FileReadWriterDAL.Vector_5_6)DataAccess.CreateVector6();
+            Block.LegacyWriteCreatesTheFile("Vector6", () => dal.WriteToVectorInfo_5_6x(v));
+            Block.LegacyWriteCreatesTheFile("Vector6", () => dal.WriteToVectorInfo_5_61x(v));
         }
 
         [Fact]
@@ -48,6 +54,12 @@ namespace Tests
             var bll = new BLL.Vector_5_11();
             var v = Block.RoundTrip("0002" + "0005" + "101A" + "201B", bll.GetObject, bll.GetDataFromObject, bll.WriteToVectorInfo_5_11, bll.GetVector_5_11);
             Assert.Equal(201, v.repetitions[1].service_code);
+
+            // a file that is no 5.11 record is replaced, not thrown over
+            string file = Path.Combine(TempFolder.Create(), "v11.txt");
+            File.WriteAllText(file, "NOT A 5.11 RECORD AT ALL\r\n");
+            Assert.True(bll.WriteToVectorInfo_5_11(v, file));
+            Assert.Equal("0002" + "0005" + "101A" + "201B", File.ReadAllText(file).TrimEnd('\r', '\n'));
         }
 
         [Fact]
