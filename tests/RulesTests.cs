@@ -90,6 +90,11 @@ namespace Tests
             Counts c = GD.GET_OBJECT_DATA<Counts>(typeof(Counts), "010203".ToCharArray());
             Assert.Equal(new[] { 1, 2, 3 }, c.values);
             Assert.Equal("010203", GD.GetFromoGenericObject(c, typeof(Counts)));
+
+            string file = Path.Combine(TempFolder.Create(), "counts.txt");
+            File.WriteAllText(file, "010203\r\n");
+            Assert.Equal(new[] { 1, 2, 3 }, GD.GET_STRUCT_DATA<Counts>(typeof(Counts), file).values);
+            Assert.Equal(new[] { 1, 2, 3 }, GD.GET_VECTOR<Counts>(typeof(Counts), file).values);
         }
 
         public class Dated

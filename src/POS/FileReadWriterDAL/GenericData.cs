@@ -345,7 +345,7 @@ namespace FileReadWriterDAL
                                             INDEX_POSITION = INDEX_POSITION <= 0 ? SEA.Position : INDEX_POSITION; //IMPORTANT
                                             for (int j = 0; j < TEMP_ARR.Length; j++)
                                             {
-                                                TEMP_ARR.SetValue(StructSerializer.Serializer.GetEnurableData(CH_AR, INDEX_POSITION, SEA.Size), j);
+                                                TEMP_ARR.SetValue(FieldType.GetElementType() == typeof(string) ? StructSerializer.Serializer.GetEnurableData(CH_AR, INDEX_POSITION, SEA.Size) : StructSerializer.Serializer.GetEnurableData<object>(CH_AR, INDEX_POSITION, SEA.Size, FieldType.GetElementType(), SEA, FIELD_INFO[i]), j);
                                                 INDEX_POSITION = INDEX_POSITION + SEA.Size; //IMPORTANT
                                             }
                                             FIELD_INFO[i].SetValue(O, TEMP_ARR);
@@ -475,7 +475,7 @@ namespace FileReadWriterDAL
                                             INDEX_POSITION = INDEX_POSITION <= 0 ? SEA.Position : INDEX_POSITION; //IMPORTANT
                                             for (int j = 0; j < TEMP_ARR.Length; j++)
                                             {
-                                                TEMP_ARR.SetValue(StructSerializer.Serializer.GetEnurableData(CH_AR, INDEX_POSITION, SEA.Size), j);
+                                                TEMP_ARR.SetValue(FieldType.GetElementType() == typeof(string) ? StructSerializer.Serializer.GetEnurableData(CH_AR, INDEX_POSITION, SEA.Size) : StructSerializer.Serializer.GetEnurableData<object>(CH_AR, INDEX_POSITION, SEA.Size, FieldType.GetElementType(), SEA, FIELD_INFO[i]), j);
                                                 INDEX_POSITION = INDEX_POSITION + SEA.Size; //IMPORTANT
                                             }
                                             FIELD_INFO[i].SetValue(O, TEMP_ARR);
