@@ -168,9 +168,7 @@ namespace FileReadWriterDAL
 
 
                 VectorInfo_5_11 oldV11 = GetVector_5_11(out Err, FILE_PATH); //retrieve `
-                if (((oldV11 == null) && Helper.IsFileNotExist(Err)) ||
-                    (oldV11 == null && (string.IsNullOrWhiteSpace(Err))) ||
-                    oldV11 == null || oldV11.CompareTo(V11) > 0)
+                if (oldV11 == null || oldV11.CompareTo(V11) > 0)
                 {
                     Type t = null;
                     Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector11(out t);

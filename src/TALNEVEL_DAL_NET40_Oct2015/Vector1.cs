@@ -147,7 +147,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 VectorInfo1 _vector_ = GetVector1(vector,out Err, FILE_PATH);
-                if ((_vector_ == null && Helper.IsFileNotExist(Err)) || (_vector_ == null && string.IsNullOrWhiteSpace(Err)) || _vector_ == null || _vector_.CompareTo(V1) > 0)
+                if (_vector_ == null || _vector_.CompareTo(V1) > 0)
                 {
                     Type data_type = null;
                     Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
