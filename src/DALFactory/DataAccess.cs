@@ -34,8 +34,8 @@ namespace DALFactory
 
         public static IHeader CreateHeader()
         {
-            string whoClassName = pathDAL + ".Header";
-            return (IHeader)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Header";
+            return (IHeader)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly CreateAssemblyHeaderClubs(out Type T)
@@ -47,8 +47,8 @@ namespace DALFactory
 
         public static IHeaderClubs CreateHeaderClubsInstance()
         {
-            string whoClassName = pathDAL + ".HeaderClubs";
-            return (IHeaderClubs)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".HeaderClubs";
+            return (IHeaderClubs)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly CreateDynamicMishudarMasof(out Type T)
@@ -60,8 +60,8 @@ namespace DALFactory
 
         public static IDynamicMishudarMasof CreateDynamicMishudarMasofInstance()
         {
-            string whoClassName = pathDAL + ".DynamicMishudarMasof";
-            return (IDynamicMishudarMasof)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".DynamicMishudarMasof";
+            return (IDynamicMishudarMasof)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly CreateParamSolekManpik(out Type T)
@@ -79,9 +79,9 @@ namespace DALFactory
 
         public static Ipay_defs CreateIpay_defs()
         {
-            string whoClassName = pathDAL + ".Ipay_defs";
+            string className = pathDAL + ".Ipay_defs";
             Assembly assembly = Assembly.Load(path);
-            return (Ipay_defs)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            return (Ipay_defs)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly CreateIpay_defs(out Type T)
@@ -93,8 +93,8 @@ namespace DALFactory
 
         public static IParamSolekManpik CreateParamSolekManpikInstance()
         {
-            string whoClassName = pathDAL + ".ParamSolekManpik";
-            return (IParamSolekManpik)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".ParamSolekManpik";
+            return (IParamSolekManpik)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static  Assembly GetAssemblyTypeParammSolekCartTayar(out Type T)
@@ -106,8 +106,8 @@ namespace DALFactory
 
         public static  IParammSolekCartTayar CreateParammSolekCartTayarInstance()
         {
-            string whoClassName = pathDAL + ".ParammSolekCartTayar";
-            return (IParammSolekCartTayar)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".ParammSolekCartTayar";
+            return (IParammSolekCartTayar)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeParammClalim(out Type T)
@@ -119,8 +119,8 @@ namespace DALFactory
 
         public static IParammClalim CreateParammClalimInstance()
         {
-            string whoClassName = pathDAL + ".ParammClalim";
-            return (IParammClalim)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".ParammClalim";
+            return (IParammClalim)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeMuadonSellelix(out Type T)
@@ -132,8 +132,8 @@ namespace DALFactory
 
         public static IMuadonSellelix_3_6_1 CreateMuadonSellelixInstance()
         {
-            string whoClassName = pathDAL + ".MuadonSellelix";
-            return (IMuadonSellelix_3_6_1)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".MuadonSellelix";
+            return (IMuadonSellelix_3_6_1)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeMoadonBrarotecCard(out Type T)
@@ -145,8 +145,8 @@ namespace DALFactory
 
         public static IMoadonBrarotecCard CreateMoadonBrarotecCard()
         {
-            string whoClassName = pathDAL + ".MoadonBrarotecCard";
-            return (IMoadonBrarotecCard)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".MoadonBrarotecCard";
+            return (IMoadonBrarotecCard)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeMesparMoadonCal(out Type T)
@@ -158,8 +158,8 @@ namespace DALFactory
 
         public static IMesparMoadonCal CreateMesparMoadonCal()
         {
-            string whoClassName = pathDAL + ".MesparMoadonCal";
-            return (IMesparMoadonCal)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".MesparMoadonCal";
+            return (IMesparMoadonCal)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTecrotCartPL(out Type T)
@@ -171,8 +171,8 @@ namespace DALFactory
 
         public static ITecrotCartPL CreateTecrotCartPL()
         {
-            string whoClassName = pathDAL + ".TecrotCartPL";
-            return (ITecrotCartPL)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TecrotCartPL";
+            return (ITecrotCartPL)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTecrotShitaZero(out Type T)
@@ -184,8 +184,8 @@ namespace DALFactory
 
         public static ITecrotShitaZero CreateTecrotShitaZero()
         {
-            string whoClassName = pathDAL + ".TecrotShitaZero";
-            return (ITecrotShitaZero)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TecrotShitaZero";
+            return (ITecrotShitaZero)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTecrotShitaOne(out Type T)
@@ -197,8 +197,8 @@ namespace DALFactory
 
         public static ITecrotShitaOne CreateTecrotShitaOne()
         {
-            string whoClassName = pathDAL + ".TecrotShitaOne";
-            return (ITecrotShitaOne)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TecrotShitaOne";
+            return (ITecrotShitaOne)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTekrotCartTayar(out Type T)
@@ -210,8 +210,8 @@ namespace DALFactory
 
         public static ITekrotCartTayar CreateTekrotCartTayar()
         {
-            string whoClassName = pathDAL + ".TekrotCartTayar";
-            return (ITekrotCartTayar)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TekrotCartTayar";
+            return (ITekrotCartTayar)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTkefimIsra_6_1(out Type T)
@@ -223,8 +223,8 @@ namespace DALFactory
 
         public static ITkefimIsra_6_1 CreateTkefimIsra_6_1()
         {
-            string whoClassName = pathDAL + ".TkefimIsra_6_1";
-            return (ITkefimIsra_6_1)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TkefimIsra_6_1";
+            return (ITkefimIsra_6_1)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTkefimCal_6_2(out Type T)
@@ -236,8 +236,8 @@ namespace DALFactory
 
         public static ITkefimCal_6_2 CreateTkefimCal_6_2()
         {
-            string whoClassName = pathDAL + ".TkefimCal_6_2";
-            return (ITkefimCal_6_2)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TkefimCal_6_2";
+            return (ITkefimCal_6_2)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeTkefimFuture_6_3(out Type T)
@@ -249,8 +249,8 @@ namespace DALFactory
 
         public static ITkefimFuture_6_3 CreateTkefimFuture_6_3()
         {
-            string whoClassName = pathDAL + ".TkefimFuture_6_3";
-            return (ITkefimFuture_6_3)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".TkefimFuture_6_3";
+            return (ITkefimFuture_6_3)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVectorInfo1(out Type T)
@@ -262,8 +262,8 @@ namespace DALFactory
 
         public static IVector1 CreateVector1()
         {
-            string whoClassName = pathDAL + ".Vector1";
-            return (IVector1)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector1";
+            return (IVector1)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector4(out Type T)
@@ -275,8 +275,8 @@ namespace DALFactory
 
         public static IVector_5_4 CreateVector4()
         {
-            string whoClassName = pathDAL + ".Vector_5_4";
-            return (IVector_5_4)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_4";
+            return (IVector_5_4)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector6(out Type T)
@@ -288,8 +288,8 @@ namespace DALFactory
 
         public static IVector_5_6 CreateVector6()
         {
-            string whoClassName = pathDAL + ".Vector_5_6";
-            return (IVector_5_6)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_6";
+            return (IVector_5_6)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector11(out Type T)
@@ -301,8 +301,8 @@ namespace DALFactory
 
         public static IVector_5_11 CreateVector11()
         {
-            string whoClassName = pathDAL + ".Vector_5_11";
-            return (IVector_5_11)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_11";
+            return (IVector_5_11)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector12(out Type T)
@@ -314,8 +314,8 @@ namespace DALFactory
 
         public static  IVector_5_12 CreateVector12()
         {
-            string whoClassName = pathDAL + ".Vector_5_12";
-            return (IVector_5_12)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_12";
+            return (IVector_5_12)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector15(out Type T)
@@ -327,8 +327,8 @@ namespace DALFactory
 
         public static IVector_5_15 CreateVector15()
         {
-            string whoClassName = pathDAL + ".Vector_5_15";
-            return (IVector_5_15)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_15";
+            return (IVector_5_15)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector17(out Type T)
@@ -340,8 +340,8 @@ namespace DALFactory
 
         public static IVector_5_17 CreateVector17()
         {
-            string whoClassName = pathDAL + ".Vector_5_17";
-            return (IVector_5_17)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_17";
+            return (IVector_5_17)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector18(out Type T)
@@ -353,8 +353,8 @@ namespace DALFactory
 
         public static IVector_5_18 CreateVector18()
         {
-            string whoClassName = pathDAL + ".Vector_5_18";
-            return (IVector_5_18)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_18";
+            return (IVector_5_18)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector31(out Type T)
@@ -366,8 +366,8 @@ namespace DALFactory
 
         public static IVector_5_31 CreateVector31()
         {
-            string whoClassName = pathDAL + ".Vector_5_31";
-            return (IVector_5_31)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_31";
+            return (IVector_5_31)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector34(out Type T)
@@ -379,8 +379,8 @@ namespace DALFactory
 
         public static IVector_5_34 CreateVector34()
         {
-            string whoClassName = pathDAL + ".Vector_5_34";
-            return (IVector_5_34)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_34";
+            return (IVector_5_34)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector41(out Type T)
@@ -392,8 +392,8 @@ namespace DALFactory
 
         public static IVector_5_41 CreateVector41()
         {
-            string whoClassName = pathDAL + ".Vector_5_41";
-            return (IVector_5_41)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_41";
+            return (IVector_5_41)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector44(out Type T)
@@ -405,8 +405,8 @@ namespace DALFactory
 
         public static IVector_5_44 CreateVector44()
         {
-            string whoClassName = pathDAL + ".Vector_5_44";
-            return (IVector_5_44)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_44";
+            return (IVector_5_44)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector64(out Type T)
@@ -418,8 +418,8 @@ namespace DALFactory
 
         public static IVector_5_64 CreateVector64()
         {
-            string whoClassName = pathDAL + ".Vector_5_64";
-            return (IVector_5_64)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_64";
+            return (IVector_5_64)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector80(out Type T)
@@ -431,8 +431,8 @@ namespace DALFactory
 
         public static IVector_5_80 CreateVector80()
         {
-            string whoClassName = pathDAL + ".Vector_5_80";
-            return (IVector_5_80)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_80";
+            return (IVector_5_80)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector81(out Type T)
@@ -444,8 +444,8 @@ namespace DALFactory
 
         public static IVector_5_81 CreateVector81()
         {
-            string whoClassName = pathDAL + ".Vector_5_81";
-            return (IVector_5_81)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_81";
+            return (IVector_5_81)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector82(out Type T)
@@ -457,8 +457,8 @@ namespace DALFactory
 
         public static IVector_5_82 CreateVector82()
         {
-            string whoClassName = pathDAL + ".Vector_5_82";
-            return (IVector_5_82)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_82";
+            return (IVector_5_82)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector83(out Type T)
@@ -470,8 +470,8 @@ namespace DALFactory
 
         public static IVector_5_83 CreateVector83()
         {
-            string whoClassName = pathDAL + ".Vector_5_83";
-            return (IVector_5_83)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_83";
+            return (IVector_5_83)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector90(out Type T)
@@ -483,21 +483,19 @@ namespace DALFactory
 
         public static IVector_5_90 CreateVector90()
         {
-            string whoClassName = pathDAL + ".Vector_5_90";
-            return (IVector_5_90)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_90";
+            return (IVector_5_90)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Type GetTypeVector90Method1()
         {
             Assembly assembly = Assembly.Load(path);
-            Type t = assembly.GetType(path + ".MethodFields1");
-            return t;
+            return assembly.GetType(path + ".MethodFields1");
         }
         public static Type GetTypeVector90Method2()
         {
             Assembly assembly = Assembly.Load(path);
-            Type t = assembly.GetType(path + ".MethodFields2");
-            return t;
+            return assembly.GetType(path + ".MethodFields2");
         }
 
         public static Assembly GetAssemblyTypeVector91(out Type T)
@@ -509,8 +507,8 @@ namespace DALFactory
 
         public static IVector_5_91 CreateVector91()
         {
-            string whoClassName = pathDAL + ".Vector_5_91";
-            return (IVector_5_91)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_91";
+            return (IVector_5_91)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector92(out Type T)
@@ -522,8 +520,8 @@ namespace DALFactory
 
         public static IVector_5_92 CreateVector92()
         {
-            string whoClassName = pathDAL + ".Vector_5_92";
-            return (IVector_5_92)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_92";
+            return (IVector_5_92)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector93(out Type T)
@@ -535,8 +533,8 @@ namespace DALFactory
 
         public static IVector_5_93 CreateVector93()
         {
-            string whoClassName = pathDAL + ".Vector_5_93";
-            return (IVector_5_93)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_93";
+            return (IVector_5_93)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeVector97(out Type T)
@@ -548,28 +546,26 @@ namespace DALFactory
 
         public static IVector_5_97 CreateVector97()
         {
-            string whoClassName = pathDAL + ".Vector_5_97";
-            return (IVector_5_97)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Vector_5_97";
+            return (IVector_5_97)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
 
         public static Type GetGenericType<T>()
         {
             Assembly assembly = Assembly.Load(pathData);
-            Type t = assembly.GetType(pathData + "." + (Activator.CreateInstance<T>()).GetType().Name.ToString());
-            return t;
+            return assembly.GetType(pathData + "." + Activator.CreateInstance<T>().GetType().Name);
         }
 
         public static IGenericData<T> CreateGenericData<T>()
         {
             object d = Activator.CreateInstance<T>();
-            string clsName = d.GetType().Name.ToString();
+            string clsName = d.GetType().Name;
             if (string.IsNullOrWhiteSpace(clsName))
                 return null;
             int index = clsName.IndexOf("Info");
             if (index > -1)
                 clsName = clsName.Substring(0, index);
-            string whoClassName = pathDAL + ".GenericConverterData<" + clsName + ">";
             return (IGenericData<T>)Activator.CreateInstance(Assembly.Load(pathDAL).GetType(pathDAL + ".GenericConverterData`1").MakeGenericType(typeof(T)));
         }
 
@@ -582,8 +578,8 @@ namespace DALFactory
 
         public static IData CreateDataInfo()
         {
-            string whoClassName = pathDAL + ".Data";
-            return (IData)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Data";
+            return (IData)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
 
@@ -596,8 +592,8 @@ namespace DALFactory
 
         public static IJENR CreateJENRInfo()
         {
-            string whoClassName = pathDAL + ".JENR";
-            return (IJENR)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".JENR";
+            return (IJENR)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
         public static Assembly GetAssemblyTypeStartInfo(out Type T)
@@ -609,8 +605,8 @@ namespace DALFactory
 
         public static IStart CreateStartInfo()
         {
-            string whoClassName = pathDAL + ".Start";
-            return (IStart)Assembly.Load(pathDAL).CreateInstance(whoClassName);
+            string className = pathDAL + ".Start";
+            return (IStart)Assembly.Load(pathDAL).CreateInstance(className);
         }
 
     }

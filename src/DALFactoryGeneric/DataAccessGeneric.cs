@@ -17,16 +17,13 @@ namespace DALFactoryGeneric
         public static IGenericData<T> CreateGenericData<T>()
         {
             object d = Activator.CreateInstance<T>();
-            string clsName = d.GetType().Name.ToString();
+            string clsName = d.GetType().Name;
             if (string.IsNullOrWhiteSpace(clsName))
                 return null;
             int index = clsName.IndexOf("Info");
             if (index > -1)
                 clsName = clsName.Substring(0, index);
-            string whoClassName = pathDAL + ".GenericConverterData<" + clsName + ">";
-            GenericConverterData<T> gen = new GenericConverterData<T>();
-            IGenericData<T> iGen = gen;
-            return iGen;
+            return new GenericConverterData<T>();
         }
     }
 }
