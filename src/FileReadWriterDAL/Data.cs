@@ -83,7 +83,7 @@ namespace FileReadWriterDAL
             GenericData g_data = new GenericData();
 
             System.Type type = null;
-            Assembly ass = DataAccess.GetAssemblyTypeDataInfo(out type);
+            DataAccess.GetAssemblyTypeDataInfo(out type);
 
             if (String.IsNullOrEmpty(FILE_PATH) || type == null)
             {
@@ -261,7 +261,7 @@ namespace FileReadWriterDAL
 
             System.Type type = null;
             DataInfo data = null;
-            Assembly ass = DataAccess.GetAssemblyTypeDataInfo(out type);
+            DataAccess.GetAssemblyTypeDataInfo(out type);
 
             if (type == null) return null;
 

@@ -45,7 +45,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo header = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             Type GDF_type = null;
-            System.Reflection.Assembly ass = DALFactory.DataAccess.CreateDynamicMishudarMasof(out GDF_type);
+            DALFactory.DataAccess.CreateDynamicMishudarMasof(out GDF_type);
             if (string.IsNullOrEmpty(FILE_PATH) || GDF_type == null) return null;
             Model.DynamicMishudarMasofInfo _MMI = GD.GET_OBJECT<Model.DynamicMishudarMasofInfo>(GDF_type, FILE_PATH, out Err);
             if (_MMI != null && header != null)
@@ -124,7 +124,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type GDF_type = null;
             Model.DynamicMishudarMasofInfo _MMI = null;
-            System.Reflection.Assembly ass = DALFactory.DataAccess.CreateDynamicMishudarMasof(out GDF_type);
+            DALFactory.DataAccess.CreateDynamicMishudarMasof(out GDF_type);
             if (GDF_type == null) return null;
             try
             {
@@ -281,12 +281,10 @@ namespace FileReadWriterDAL
             object[] attrs = NEXT_FIELD.GetCustomAttributes(typeof(StructSerializer.StructElementAttribute), false);
             if (attrs != null)
             {
-                string value = NEXT_FIELD.Name;
                 foreach (var attr in attrs)
                 {
                     StructSerializer.StructElementAttribute en_attr = attr as StructSerializer.StructElementAttribute;
                     if (en_attr == null) continue;
-                    int position = en_attr.Position;
                     int size = en_attr.Size;
                     S_B.Append(PelbeRo.Helper.GetFormatData(GetMishudarMasofByName(OldData, NEXT_FIELD.Name), size, true, true));
                 }

@@ -194,8 +194,6 @@ namespace FileReadWriterDAL
                             StructElementAttribute attr = attribute as StructElementAttribute;
                             if (attr == null) continue;
 
-                            int position = attr.Position;
-                            int size = attr.Size;
 
 
                             S_B.Append(Helper.GetFormatData(fld_inf.GetValue(H_INFO).ToString(), attr.Size, true, true));

@@ -141,7 +141,6 @@ namespace FileReadWriterDAL
                     object[] attributes = fld_infos[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if (attributes != null)
                     {
-                        string fieldName = fld_infos[i].Name;
 
                         StructElementAttribute attr = null;
                         foreach (Attribute attribute in attributes)

@@ -72,7 +72,7 @@ namespace FileReadWriterDAL
             }
             GenericData gData = new GenericData();
             Type mType = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeJENRInfo(out mType);
+            DataAccess.GetAssemblyTypeJENRInfo(out mType);
 
             if (string.IsNullOrEmpty(FILE_PATH) || mType == null)
             {

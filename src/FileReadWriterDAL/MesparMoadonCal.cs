@@ -92,11 +92,10 @@ namespace FileReadWriterDAL
                 return null;
             }
 
-            Header Header = new Header();
             Model.HeaderInfo HI = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             System.Type tp = null;
-            System.Reflection.Assembly asmT = DALFactory.DataAccess.GetAssemblyTypeMesparMoadonCal(out tp);
+            DALFactory.DataAccess.GetAssemblyTypeMesparMoadonCal(out tp);
 
             if (string.IsNullOrEmpty(FILE_PATH) || tp == null)
                 return null;
@@ -217,7 +216,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             System.Type tp = null;
             MesparMoadonCalInfo_3_6_4 ret = null;
-            System.Reflection.Assembly asmT = DALFactory.DataAccess.GetAssemblyTypeMesparMoadonCal(out tp);
+            DALFactory.DataAccess.GetAssemblyTypeMesparMoadonCal(out tp);
 
             if (tp == null)
                 return null;
@@ -338,7 +337,6 @@ namespace FileReadWriterDAL
 
                     if (cas != null && cas.Length > 0)
                     {
-                        string asn = fi[i1].Name;
                         StructSerializer.StructElementAttribute casa = null;
 
                         foreach (var element in cas)
@@ -371,7 +369,6 @@ namespace FileReadWriterDAL
                             }
                             else
                             {
-                                System.Func<int, int, int> getLoopPo = StructSerializer.Serializer.GetLoopPosition;
 
                                 if (O != null)
                                 {

@@ -68,7 +68,7 @@ namespace FileReadWriterDAL
             HeaderInfo H_INFO = new HeaderInfo();
             GenericData GD = new GenericData();
             Type typeMLEUMI = null;
-            Assembly assM_BRAROTEC = DataAccess.GetAssemblyTypeMoadonBrarotecCard(out typeMLEUMI);
+            DataAccess.GetAssemblyTypeMoadonBrarotecCard(out typeMLEUMI);
 
             if (string.IsNullOrEmpty(FILE_PATH) || typeMLEUMI == null) return null;
 
@@ -177,7 +177,7 @@ namespace FileReadWriterDAL
             Type typeMLEUMI = null;
             MoadonBrarotecCardInfo_3_6_3 M_BRAROTEC = null;
 
-            Assembly assM_BRAROTEC = DataAccess.GetAssemblyTypeMoadonBrarotecCard(out typeMLEUMI);
+            DataAccess.GetAssemblyTypeMoadonBrarotecCard(out typeMLEUMI);
             if (typeMLEUMI == null) return null;
 
             try
@@ -292,7 +292,6 @@ namespace FileReadWriterDAL
             object[] NEXT_FIELD_ATTRIBUTES = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if (NEXT_FIELD_ATTRIBUTES != null)
             {
-                string NEXT_FIELD_NAME = NEXT_FIELD.Name;
                 foreach (Attribute attr in NEXT_FIELD_ATTRIBUTES)
                 {
                     StructElementAttribute ATTR = attr as StructElementAttribute;
@@ -388,7 +387,6 @@ namespace FileReadWriterDAL
                     object[] attributes = fld_infos[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if (attributes != null && attributes.Length > 0)
                     {
-                        string fieldName = fld_infos[i].Name;
 
                         StructElementAttribute attr = null;
                         foreach (Attribute attribute in attributes)
@@ -399,7 +397,6 @@ namespace FileReadWriterDAL
 
                         if (nextType.IsArray)
                         {
-                            Func<int, int, int> dlgt = new Func<int, int, int>(Serializer.GetLoopPosition);
                             if (O != null)
                             {
                                 if (O.GetType() == typeof(MoadonBrarotecCardInfo_3_6_3))

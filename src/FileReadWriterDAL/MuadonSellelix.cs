@@ -80,7 +80,7 @@ namespace FileReadWriterDAL
             GenericData g_data = new GenericData();
 
             System.Type type = null;
-            Assembly ass = DataAccess.GetAssemblyTypeMuadonSellelix(out type);
+            DataAccess.GetAssemblyTypeMuadonSellelix(out type);
 
             if (string.IsNullOrEmpty(FILE_PATH) || type == null) return null;
 
@@ -202,7 +202,7 @@ namespace FileReadWriterDAL
             GenericData g_data = new GenericData();
             System.Type type = null;
             MuadonSellelixInfo_3_6_1 data = null;
-            Assembly ass = DataAccess.GetAssemblyTypeMuadonSellelix(out type);
+            DataAccess.GetAssemblyTypeMuadonSellelix(out type);
 
             if (type == null) return null;
 
@@ -327,7 +327,6 @@ namespace FileReadWriterDAL
             object[] attr = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if (attr != null)
             {
-                string nextFieldName = NEXT_FIELD.Name;
 
                 foreach (System.Attribute a in attr)
                 {
@@ -433,7 +432,6 @@ namespace FileReadWriterDAL
                     object[] attr = fields[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if (attr != null && attr.Length > 0)
                     {
-                        string fieldName = fields[i].Name;
                         StructElementAttribute seta = null;
                         foreach (System.Attribute a in attr)
                         {
@@ -446,7 +444,6 @@ namespace FileReadWriterDAL
 
                         if (type.IsArray)
                         {
-                            Func<int, int, int> computePosition = new Func<int, int, int>(Serializer.GetLoopPosition);
 
                             if (O != null)
                             {

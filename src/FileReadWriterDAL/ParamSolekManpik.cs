@@ -66,7 +66,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo H_NAGISH = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             Type ParmSolekATT = null;
-            Assembly A_ParmSolek = DataAccess.CreateParamSolekManpik(out ParmSolekATT);
+            DataAccess.CreateParamSolekManpik(out ParmSolekATT);
             if (string.IsNullOrEmpty(this.FILE_PATH) || ParmSolekATT == null)
                 return null;
             Model.ParamSolekManpikInfo R = GD.GET_OBJECT<Model.ParamSolekManpikInfo>(ParmSolekATT, this.FILE_PATH, out Err);
@@ -179,7 +179,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type ImanpikTYPE = null;
             Model.ParamSolekManpikInfo R = null;
-            Assembly A_Manpik = DataAccess.CreateParamSolekManpik(out ImanpikTYPE);
+            DataAccess.CreateParamSolekManpik(out ImanpikTYPE);
             if (ImanpikTYPE == null)
                 return null;
             try
@@ -360,7 +360,6 @@ namespace FileReadWriterDAL
                 object[] attrs = FIS[f].GetCustomAttributes(typeof(StructElementAttribute), false);
                 if (attrs != null && attrs.Length > 0)
                 {
-                    string FieldName = FIS[f].Name;
                     StructElementAttribute WorkAtt = null;
                     foreach (Attribute attr in attrs)
                     {
@@ -388,7 +387,6 @@ namespace FileReadWriterDAL
                         }
                         else
                         {
-                            Func<int, int, int> get_tek_pos = Serializer.GetLoopPosition;
                             if (O != null)
                             {
                                 if (O.GetType() == typeof(Model.ParamSolekManpikInfo))

@@ -25,7 +25,7 @@ namespace FileReadWriterDAL
         {
             try
             {
-                FILE_PATH = (ConfigurationManager.AppSettings["EVMParamClal"])?.ToString();
+                FILE_PATH = ConfigurationManager.AppSettings["EVMParamClal"];
             }
             catch
             {
@@ -34,7 +34,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                WD = (ConfigurationManager.AppSettings["WorkingDirectory"])?.ToString();
+                WD = ConfigurationManager.AppSettings["WorkingDirectory"];
             }
             catch
             {
@@ -73,7 +73,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
 
             Type T18 = null;
-            Assembly Ass = DataAccess.GetAssemblyTypeParammClalim(out T18);
+            DataAccess.GetAssemblyTypeParammClalim(out T18);
             if (String.IsNullOrEmpty(FILE_PATH) || T18 == null) return null;
 
             var Nh = GD.GET_OBJECT<ParammClalimInfo>(T18, FILE_PATH, out Err);
@@ -196,7 +196,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type T = null;
             ParammClalimInfo Nh = null;
-            var Ass = DataAccess.GetAssemblyTypeParammClalim(out T);
+            DataAccess.GetAssemblyTypeParammClalim(out T);
 
             if (T == null) return null;
 
@@ -326,7 +326,6 @@ namespace FileReadWriterDAL
                         var ATT = FF.GetCustomAttributes(typeof(StructElementAttribute), false);
                         if (ATT != null && ATT.Length > 0)
                         {
-                            String VARNAME = FF.Name;
                             foreach (Attribute Attribute in ATT)
                             {
                                 var AT = Attribute as StructElementAttribute;

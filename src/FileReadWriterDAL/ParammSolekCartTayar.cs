@@ -69,7 +69,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo h = new Model.HeaderInfo();
             GenericData g = new GenericData();
             Type T = null;
-            System.Reflection.Assembly assembly = DataAccess.GetAssemblyTypeParammSolekCartTayar(out T);
+            DataAccess.GetAssemblyTypeParammSolekCartTayar(out T);
             if (string.IsNullOrEmpty(FILE_PATH) || T == null)
                 return null;
             Model.ParammSolekCartTayarInfo parmS = g.GET_OBJECT<Model.ParammSolekCartTayarInfo>(T, this.FILE_PATH, out Err);
@@ -205,7 +205,7 @@ namespace FileReadWriterDAL
             GenericData g = new GenericData();
             Type T = null;
             ParammSolekCartTayarInfo parmS = null;
-            System.Reflection.Assembly assembly = DataAccess.GetAssemblyTypeParammSolekCartTayar(out T);
+            DataAccess.GetAssemblyTypeParammSolekCartTayar(out T);
             if (T == null)
                 return null;
 
@@ -313,7 +313,6 @@ namespace FileReadWriterDAL
             object[] customAttribs = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if (customAttribs == null)
                 return "WriteTayarData ERROR : Attribute of element is NULL";
-            String fieldName = NEXT_FIELD.Name;
 
             foreach (Attribute customAttribute in customAttribs)
             {
@@ -385,7 +384,6 @@ namespace FileReadWriterDAL
                         object[] customAttribs = oFields[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                         if (customAttribs != null && customAttribs.Length > 0)
                         {
-                            String fieldName = oFields[i].Name;
                             foreach (Attribute customAttr in customAttribs)
                             {
                                 StructElementAttribute oEleAttr = customAttr as StructElementAttribute;

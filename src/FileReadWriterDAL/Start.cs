@@ -70,9 +70,8 @@ namespace FileReadWriterDAL
                 FILE_PATH = Helper.GetfullPath(FILE_NAME, WD);
             }
 
-            GenericData gData = new GenericData();
             Type mType = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeStartInfo(out mType);
+            DataAccess.GetAssemblyTypeStartInfo(out mType);
             StartInfo StI = null;
                
             if (string.IsNullOrEmpty(FILE_PATH) || mType == null)
@@ -185,7 +184,6 @@ namespace FileReadWriterDAL
         {
             if (string.IsNullOrWhiteSpace(DATA)) return null;
 
-            GenericData gData = new GenericData();
             Type mType = null;
             StartInfo SI = null;
             Assembly mAssembly = DataAccess.GetAssemblyTypeStartInfo( out mType);

@@ -77,7 +77,7 @@ namespace FileReadWriterDAL
 
             Type try_type = null;
 
-            Assembly t_ass = DALFactory.DataAccess.GetAssemblyTypeTecrotCartPL(out try_type);
+            DALFactory.DataAccess.GetAssemblyTypeTecrotCartPL(out try_type);
             
 
             if (string.IsNullOrEmpty(FILE_PATH) || try_type == null) return null;
@@ -183,7 +183,7 @@ namespace FileReadWriterDAL
 
             Model.TecrotCartPLInfo_4_1 c_obj=null;
 
-            Assembly t_ass = DALFactory.DataAccess.GetAssemblyTypeTecrotCartPL(out try_type);
+            DALFactory.DataAccess.GetAssemblyTypeTecrotCartPL(out try_type);
 
             if (try_type == null) return null;
 

@@ -70,7 +70,7 @@ namespace FileReadWriterDAL
             var GD = new GenericData();
 
             Type ASS_T = null;
-            Assembly ASS = DALFactory.DataAccess.GetAssemblyTypeTecrotShitaOne(out ASS_T);
+            DALFactory.DataAccess.GetAssemblyTypeTecrotShitaOne(out ASS_T);
 
             if (
                     string.IsNullOrEmpty(FILE_PATH) ||
@@ -191,7 +191,7 @@ namespace FileReadWriterDAL
 
             Type ASS_T = null;
             Model.TecrotShitaOneInfo_4_3 D1 = null;
-            Assembly ASS = DALFactory.DataAccess.GetAssemblyTypeTecrotShitaOne(out ASS_T);
+            DALFactory.DataAccess.GetAssemblyTypeTecrotShitaOne(out ASS_T);
             if (ASS_T == null) return null;
             try
             {
@@ -313,7 +313,6 @@ namespace FileReadWriterDAL
             var ATTRS = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if(ATTRS != null)
             {
-                var FIELD_NAME = NEXT_FIELD.Name;
                 foreach (var NEXT_ATTR in ATTRS)
 	            {
 		            var ATTR = ((Attribute)NEXT_ATTR) as StructElementAttribute;
@@ -442,7 +441,6 @@ namespace FileReadWriterDAL
                             var ATTRS = FIELDS[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                             if (ATTRS != null && ATTRS.Length > 0)
                             {
-                                string next_field_name = FIELDS[i].Name;
                                 StructElementAttribute ATTR = null;
                                 foreach (var NEXT_ATTR in ATTRS)
                                 {

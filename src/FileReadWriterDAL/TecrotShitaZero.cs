@@ -68,7 +68,7 @@ namespace FileReadWriterDAL
             HeaderInfo h = new HeaderInfo();
             GenericData g = new GenericData();
             System.Type tt = null;
-            Assembly a = DataAccess.GetAssemblyTypeTecrotShitaZero(out tt);
+            DataAccess.GetAssemblyTypeTecrotShitaZero(out tt);
             if (string.IsNullOrEmpty(FILE_PATH) || tt == null) return null;
             TecrotShitaZeroInfo_4_2 t = g.GET_OBJECT<TecrotShitaZeroInfo_4_2>(tt, FILE_PATH, out Err);
             if (t != null && h != null)
@@ -159,7 +159,7 @@ namespace FileReadWriterDAL
             GenericData g = new GenericData();
             System.Type T_TYPE = null;
             TecrotShitaZeroInfo_4_2 t = null; 
-            System.Reflection.Assembly T_ASS = DataAccess.GetAssemblyTypeTecrotShitaZero(out T_TYPE);
+            DataAccess.GetAssemblyTypeTecrotShitaZero(out T_TYPE);
             if (T_TYPE == null) return null;
             try
             {
@@ -258,7 +258,6 @@ namespace FileReadWriterDAL
             object[] sAttr = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if (sAttr != null)
             {
-                string Name = NEXT_FIELD.Name;
                 foreach (Attribute attr in sAttr)
                 {
                     StructElementAttribute E = attr as StructElementAttribute;
@@ -344,7 +343,6 @@ namespace FileReadWriterDAL
                     object[] sAttr = FIELDs[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if(sAttr != null && sAttr.Length > 0)
                     {
-                        string Name = FIELDs[i].Name;
                         StructElementAttribute er = null;
                         foreach (Attribute attr in sAttr)
                         {

@@ -71,7 +71,7 @@ namespace FileReadWriterDAL
             HeaderInfo header = new HeaderInfo();
             GenericData gD = new GenericData();
             Type type = null;
-            Assembly ass = DALFactory.DataAccess.GetAssemblyTypeTekrotCartTayar(out type);
+            DALFactory.DataAccess.GetAssemblyTypeTekrotCartTayar(out type);
             if (String.IsNullOrEmpty(this.FILE_PATH) || type == null)
                 return null;
 
@@ -173,7 +173,7 @@ namespace FileReadWriterDAL
             GenericData gD = new GenericData();
             Type type = null;
             TekrotCartTayarInfo_4_4 T_TAYAR = null;
-            Assembly ass = DALFactory.DataAccess.GetAssemblyTypeTekrotCartTayar(out type);
+            DALFactory.DataAccess.GetAssemblyTypeTekrotCartTayar(out type);
             if (type == null)
                 return null;
             try
@@ -282,12 +282,10 @@ namespace FileReadWriterDAL
         }
         private void GetWriteTecrotShitaOneData(TekrotCartTayarInfo_4_4 T_TAYAR, FieldInfo NEXT_FIELD, Assembly H_ASS, Type H_TYPE, ref StringBuilder S_B)
         {
-            Type fType = NEXT_FIELD.FieldType;
-            fType = Serializer.GetFieldType(NEXT_FIELD);
+            Type fType = Serializer.GetFieldType(NEXT_FIELD);
             object[] attrList = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if (attrList != null)
             {
-                string fieldName = NEXT_FIELD.Name; ;
                 foreach (Attribute attr in attrList)
                 {
                     StructElementAttribute elemAttr = attr as StructElementAttribute;
@@ -399,7 +397,6 @@ namespace FileReadWriterDAL
                         Object[] attrList = fis[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                         if (attrList != null && attrList.Length > 0)
                         {
-                            String fN = fis[i].Name;
                             StructElementAttribute elemAttr = null;
                             foreach (Attribute attr in attrList)
                             {

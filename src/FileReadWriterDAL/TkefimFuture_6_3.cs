@@ -75,7 +75,7 @@ namespace FileReadWriterDAL
             GenericData gd = new GenericData();
 
             Type t =null;
-            Assembly a = DALFactory.DataAccess.GetAssemblyTypeTkefimFuture_6_3(out t);
+            DALFactory.DataAccess.GetAssemblyTypeTkefimFuture_6_3(out t);
             if(string.IsNullOrEmpty(FILE_PATH) || t== null)
                 return null;            
             TkefimFutureInfo_6_3 tkef = gd.GET_OBJECT<TkefimFutureInfo_6_3>(t, FILE_PATH, out Err);
@@ -205,7 +205,7 @@ namespace FileReadWriterDAL
 
             Type t = null;
             TkefimFutureInfo_6_3 TF = null;
-            Assembly a = DALFactory.DataAccess.GetAssemblyTypeTkefimFuture_6_3(out t);
+            DALFactory.DataAccess.GetAssemblyTypeTkefimFuture_6_3(out t);
             if ((t == null))
                 return null;
             try

@@ -71,7 +71,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo HI = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             System.Type tp = null;
-            Assembly asmT = DALFactory.DataAccess.GetAssemblyTypeTkefimIsra_6_1(out tp);
+            DALFactory.DataAccess.GetAssemblyTypeTkefimIsra_6_1(out tp);
             if (string.IsNullOrEmpty(FILE_PATH) || tp == null)
                 return null;
 
@@ -183,7 +183,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             System.Type tp = null;
             TkefimIsraInfo_6_1 ret = null;
-            Assembly asmT = DALFactory.DataAccess.GetAssemblyTypeTkefimIsra_6_1(out tp);
+            DALFactory.DataAccess.GetAssemblyTypeTkefimIsra_6_1(out tp);
 
             if (tp == null)
                 return null;

@@ -74,7 +74,7 @@ namespace FileReadWriterDAL
 
             GenericData genericData = new GenericData();
             Type data_type = null;
-            Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
+            DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
             if (data_type == null)
                 return null;
             VectorInfo1 vector_info_1 = genericData.GET_OBJECT<VectorInfo1>(data_type, FILE_PATH, out Err);
@@ -227,7 +227,7 @@ namespace FileReadWriterDAL
                 GenericData genericData = new GenericData();
                 Type data_type = null;
                 VectorInfo1 vector_info = null;
-                Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
+                DALFactory.DataAccess.GetAssemblyTypeVectorInfo1(out data_type);
                 if (data_type == null)
                     return null;
                 try
@@ -273,7 +273,6 @@ namespace FileReadWriterDAL
             object[] attributes = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
             if (attributes != null)
             {
-                string name = NEXT_FIELD.Name;
                 foreach (Attribute attribute in attributes)
                 {
                     StructElementAttribute structElementAttribute = attribute as StructElementAttribute;

@@ -78,7 +78,7 @@ namespace FileReadWriterDAL
             GenericData gd = new GenericData();
 
             Type t = null;
-            Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector11(out t);
+            DALFactory.DataAccess.GetAssemblyTypeVector11(out t);
             if (string.IsNullOrEmpty(FILE_PATH) || t == null)
                 return null;
 
@@ -204,7 +204,7 @@ namespace FileReadWriterDAL
 
             Type t = null;
             VectorInfo_5_11 vec = null;
-            Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector11(out t);
+            DALFactory.DataAccess.GetAssemblyTypeVector11(out t);
             if ((t == null))
                 return null;
             try

@@ -68,7 +68,7 @@ namespace FileReadWriterDAL
             HeaderInfo header = new HeaderInfo();
             GenericData gD = new GenericData();
             Type type = null;
-            Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector12(out type);
+            DALFactory.DataAccess.GetAssemblyTypeVector12(out type);
             if (String.IsNullOrEmpty(this.FILE_PATH) || type == null)
                 return null;
 
@@ -174,7 +174,7 @@ namespace FileReadWriterDAL
             GenericData gD = new GenericData();
             Type type = null;
             VectorInfo_5_12 V12 = null;
-            Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector12(out type);
+            DALFactory.DataAccess.GetAssemblyTypeVector12(out type);
             if (type == null)
                 return null;
             try

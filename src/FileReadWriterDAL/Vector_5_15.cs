@@ -16,14 +16,14 @@ namespace FileReadWriterDAL
         private readonly string FILE_NAME;
         private string WD;
 
-        int cc = 0;
+        int _INDEX_POSITION = 0;
         public int INDEX_POSITION
         {
             get
             {
-                return cc;
+                return _INDEX_POSITION;
             }
-            set { cc = value; }
+            set { _INDEX_POSITION = value; }
         }
 
         public Vector_5_15()
@@ -32,7 +32,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                FILE_PATH = (ConfigurationManager.AppSettings["Vector15"])?.ToString();
+                FILE_PATH = ConfigurationManager.AppSettings["Vector15"];
             }
             catch
             {
@@ -41,7 +41,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                WD = (ConfigurationManager.AppSettings["WorkingDirectory"])?.ToString();
+                WD = ConfigurationManager.AppSettings["WorkingDirectory"];
             }
             catch
             {
@@ -85,7 +85,7 @@ namespace FileReadWriterDAL
             HeaderInfo H = new HeaderInfo();
             GenericData GD = new GenericData();
             Type T15 = null;
-            Assembly Ass = DataAccess.GetAssemblyTypeVector15(out T15);
+            DataAccess.GetAssemblyTypeVector15(out T15);
             if (String.IsNullOrEmpty(FILE_PATH) || T15 == null) return null;
 
             var Nh = GD.GET_OBJECT<VectorInfo_5_15>(T15, FILE_PATH, out Err);
@@ -177,7 +177,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type T = null;
             VectorInfo_5_15 Nh = null;
-            var Ass = DataAccess.GetAssemblyTypeVector15(out T);
+            DataAccess.GetAssemblyTypeVector15(out T);
 
             if (T == null) return null;
 

@@ -16,14 +16,14 @@ namespace FileReadWriterDAL
         private readonly string FILE_NAME;
         private string WD;
 
-        int cc = 0;
+        int _INDEX_POSITION = 0;
         public int INDEX_POSITION
         {
             get
             {
-                return cc;
+                return _INDEX_POSITION;
             }
-            set { cc = value; }
+            set { _INDEX_POSITION = value; }
         }
 
         public Vector_5_17()
@@ -32,7 +32,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                FILE_PATH = (ConfigurationManager.AppSettings["Vector17"])?.ToString();
+                FILE_PATH = ConfigurationManager.AppSettings["Vector17"];
             }
             catch
             {
@@ -41,7 +41,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                WD = (ConfigurationManager.AppSettings["WorkingDirectory"])?.ToString();
+                WD = ConfigurationManager.AppSettings["WorkingDirectory"];
             }
             catch
             {
@@ -85,7 +85,7 @@ namespace FileReadWriterDAL
             HeaderInfo H = new HeaderInfo();
             GenericData GD = new GenericData();
             Type T17 = null;
-            Assembly Ass = DataAccess.GetAssemblyTypeVector17(out T17);
+            DataAccess.GetAssemblyTypeVector17(out T17);
             if (String.IsNullOrEmpty(FILE_PATH) || T17 == null) return null;
 
             var Nh = GD.GET_OBJECT<VectorInfo_5_17>(T17, FILE_PATH, out Err);
@@ -177,7 +177,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type T = null;
             VectorInfo_5_17 Nh = null;
-            var Ass = DataAccess.GetAssemblyTypeVector17(out T);
+            DataAccess.GetAssemblyTypeVector17(out T);
 
             if (T == null) return null;
 

@@ -17,14 +17,14 @@ namespace FileReadWriterDAL
         private string WD;
 
 
-        int bz = 0;
+        int _INDEX_POSITION = 0;
         public int INDEX_POSITION
         {
             get
             {
-                return bz;
+                return _INDEX_POSITION;
             }
-            set { bz = value; }
+            set { _INDEX_POSITION = value; }
         }
 
         public Vector_5_18()
@@ -33,7 +33,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                FILE_PATH = (ConfigurationManager.AppSettings["Vector18"])?.ToString();
+                FILE_PATH = ConfigurationManager.AppSettings["Vector18"];
             }
             catch
             {
@@ -42,7 +42,7 @@ namespace FileReadWriterDAL
 
             try
             {
-                WD = (ConfigurationManager.AppSettings["WorkingDirectory"])?.ToString();
+                WD = ConfigurationManager.AppSettings["WorkingDirectory"];
             }
             catch
             {
@@ -86,7 +86,7 @@ namespace FileReadWriterDAL
             HeaderInfo H = new HeaderInfo();
             GenericData GD = new GenericData();
             Type T18 = null;
-            Assembly Ass = DataAccess.GetAssemblyTypeVector18(out T18);
+            DataAccess.GetAssemblyTypeVector18(out T18);
             if (String.IsNullOrEmpty(FILE_PATH) || T18 == null) return null;
 
             var Nh = GD.GET_OBJECT<VectorInfo_5_18>(T18, FILE_PATH, out Err);
@@ -192,7 +192,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type T = null;
             VectorInfo_5_18 Nh = null;
-            var Ass = DataAccess.GetAssemblyTypeVector18(out T);
+            DataAccess.GetAssemblyTypeVector18(out T);
 
             if (T == null) return null;
 

@@ -93,7 +93,7 @@ namespace FileReadWriterDAL
 			HeaderInfo header = new HeaderInfo();
 			GenericData GENERIC_DATA = new GenericData();
 			Type _type = null;
-			var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector31(out _type);
+			DALFactory.DataAccess.GetAssemblyTypeVector31(out _type);
 			if (string.IsNullOrEmpty(FILE_PATH) || _type == null) return null;
 			VectorInfo_5_31 V31= GENERIC_DATA.GET_OBJECT<VectorInfo_5_31>(_type, FILE_PATH, out Err);
 			if (V31 != null && header != null)
@@ -216,7 +216,7 @@ namespace FileReadWriterDAL
 			GenericData GENERIC_DATA = new GenericData();
 			Type _type = null;
 			VectorInfo_5_31 V31 = null;
-			var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector31(out _type);
+			DALFactory.DataAccess.GetAssemblyTypeVector31(out _type);
 			if ( _type == null) return null;
 			try
 			{

@@ -70,7 +70,7 @@ namespace FileReadWriterDAL
             HeaderInfo header = new HeaderInfo();
             GenericData gD = new GenericData();
             Type type = null;
-            Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector34(out type);
+            DALFactory.DataAccess.GetAssemblyTypeVector34(out type);
             if (String.IsNullOrEmpty(this.FILE_PATH) || type == null)
                 return null;
 
@@ -174,7 +174,7 @@ namespace FileReadWriterDAL
             GenericData gD = new GenericData();
             Type type = null;
             VectorInfo_5_34 V34 = null;
-            Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector34(out type);
+            DALFactory.DataAccess.GetAssemblyTypeVector34(out type);
             if (type == null)
                 return null;
             try

@@ -25,9 +25,9 @@ namespace FileReadWriterDAL
         public Vector_5_4()
         {
             INDEX_POSITION = -1;
-            try { FILE_PATH = ConfigurationManager.AppSettings["Vector4"].ToString(); }
+            try { FILE_PATH = ConfigurationManager.AppSettings["Vector4"]; }
             catch { FILE_PATH = null; }
-            try { WD = ConfigurationManager.AppSettings["WorkingDirectory"].ToString(); }
+            try { WD = ConfigurationManager.AppSettings["WorkingDirectory"]; }
             catch { WD = null; }
             FILE_NAME = FILE_PATH;
         }
@@ -309,7 +309,6 @@ namespace FileReadWriterDAL
 
             if (Att_V != null)
             {
-                string name = NEXT_FIELD.Name;
                 StructElementAttribute _SE__A = null;
                 foreach (Attribute _A in Att_V)
                 {
@@ -436,7 +435,6 @@ namespace FileReadWriterDAL
                     object[] Att_V = FIELDS[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if (Att_V != null && Att_V.Length > 0)
                     {
-                        string name = FIELDS[i].Name;
                         StructElementAttribute _SE__A = null;
                         foreach (Attribute _A in Att_V)
                         {

@@ -84,7 +84,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo HI = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             System.Type tp = null;
-            Assembly asmT = DALFactory.DataAccess.GetAssemblyTypeVector41(out tp);
+            DALFactory.DataAccess.GetAssemblyTypeVector41(out tp);
             if (string.IsNullOrEmpty(FILE_PATH) || tp == null)
                 return null;
 
@@ -207,7 +207,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             System.Type tp = null;
             VectorInfo_5_41 ret = null;
-            Assembly asmT = DALFactory.DataAccess.GetAssemblyTypeVector41(out tp);
+            DALFactory.DataAccess.GetAssemblyTypeVector41(out tp);
 
             if (tp == null)
                 return null;

@@ -89,7 +89,7 @@ namespace FileReadWriterDAL
             GenericData gd = new GenericData();
 
             Type t = null;
-            Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector44(out t);
+            DALFactory.DataAccess.GetAssemblyTypeVector44(out t);
             if (string.IsNullOrEmpty(FILE_PATH) || t == null)
                 return null;
 
@@ -218,7 +218,7 @@ namespace FileReadWriterDAL
 
             Type t = null;
             VectorInfo_5_44 vec = null;
-            Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector44(out t);
+            DALFactory.DataAccess.GetAssemblyTypeVector44(out t);
             if ((t == null))
                 return null;
             try

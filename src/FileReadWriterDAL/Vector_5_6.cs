@@ -45,7 +45,7 @@ namespace FileReadWriterDAL
         {
             Err = "";
             // Check if the Param FP is provided to read from  the file specified
-            if ((object)FP != null)
+            if (FP != null)
             {
                 try
                 {
@@ -72,7 +72,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type ClassType = null;
 
-            Assembly ASS = DataAccess.GetAssemblyTypeVector6(out ClassType);
+            DataAccess.GetAssemblyTypeVector6(out ClassType);
 
             if (string.IsNullOrEmpty(FILE_PATH) || ClassType == null) { return null; }
             VectorInfo_5_6 V = GD.GET_OBJECT<VectorInfo_5_6>(ClassType, FILE_PATH, out Err);
@@ -88,7 +88,7 @@ namespace FileReadWriterDAL
 
             Err = "";
             // Check if the Param FP is provided to read from  the file specified
-            if ((object)FP != null)
+            if (FP != null)
                 FILE_PATH = FP;
             Header h = new Header();
             HeaderInfo head = h.GetHeader(FILE_PATH, out Err);
@@ -141,7 +141,7 @@ namespace FileReadWriterDAL
             try
             {
                 // Check if the Param FP is provided to read from  the file specified
-                if ((object)FP != null)
+                if (FP != null)
                 {
                     try
                     {
@@ -198,7 +198,7 @@ namespace FileReadWriterDAL
 
             VectorInfo_5_6 V = null;
 
-            Assembly ASS = DataAccess.GetAssemblyTypeVector6(out ClassType);
+            DataAccess.GetAssemblyTypeVector6(out ClassType);
 
             if (ClassType == null) { return null; }
 
@@ -356,7 +356,6 @@ namespace FileReadWriterDAL
             if (CustomAttributes != null)
             {
 
-                String FIELD__NAME = NEXT_FIELD.Name;
 
 
                 foreach (Attribute X in CustomAttributes)
@@ -405,7 +404,6 @@ namespace FileReadWriterDAL
             if (CustomAttributes != null)
             {
 
-                String FIELD__NAME = NEXT_FIELD.Name;
 
 
                 foreach (Attribute X in CustomAttributes)
@@ -533,7 +531,6 @@ namespace FileReadWriterDAL
                         Object[] CustomAttributes = F[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                         if (CustomAttributes != null && CustomAttributes.Length > 0)
                         {
-                            String FIELD__NAME = F[i].Name;
 
                             StructElementAttribute STRUCT_ELMT = null;
                             foreach (Attribute X in CustomAttributes)

@@ -95,7 +95,7 @@ namespace FileReadWriterDAL
 			HeaderInfo header = new HeaderInfo();
 			GenericData GENERIC_DATA = new GenericData();
 			Type _type = null;
-			var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector64(out _type);
+			DALFactory.DataAccess.GetAssemblyTypeVector64(out _type);
 			if (string.IsNullOrEmpty(FILE_PATH) || _type == null) return null;
 			VectorInfo_5_64 V64 = GENERIC_DATA.GET_OBJECT<VectorInfo_5_64>(_type, FILE_PATH, out Err);
 
@@ -219,7 +219,7 @@ namespace FileReadWriterDAL
 			GenericData GENERIC_DATA = new GenericData();
 			Type _type = null;
 			VectorInfo_5_64 V64 = null; 
-			var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector64(out _type);
+			DALFactory.DataAccess.GetAssemblyTypeVector64(out _type);
 			if ( _type == null) return null;
 			try
 			{

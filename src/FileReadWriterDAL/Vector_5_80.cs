@@ -23,9 +23,9 @@ namespace FileReadWriterDAL
         public Vector_5_80()
         {
             INDEX_POSITION = -1;
-            try { FILE_PATH = ConfigurationManager.AppSettings["Vector80"].ToString(); }
+            try { FILE_PATH = ConfigurationManager.AppSettings["Vector80"]; }
             catch { FILE_PATH = null; }
-            try { WD = ConfigurationManager.AppSettings["WorkingDirectory"].ToString(); }
+            try { WD = ConfigurationManager.AppSettings["WorkingDirectory"]; }
             catch { WD = null; }
             FILE_NAME = FILE_PATH;
         }

@@ -70,7 +70,7 @@ namespace FileReadWriterDAL
 
             GenericData genericData = new GenericData();
             Type data_type = null;
-            Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVector81(out data_type);
+            DALFactory.DataAccess.GetAssemblyTypeVector81(out data_type);
             if (string.IsNullOrEmpty(FILE_PATH) || data_type == null)
                 return null;
             VectorInfo_5_81 vector_info_1 = genericData.GET_OBJECT<VectorInfo_5_81>(data_type, FILE_PATH, out Err);
@@ -170,7 +170,7 @@ namespace FileReadWriterDAL
             GenericData genericData = new GenericData();
             Type data_type = null;
             VectorInfo_5_81 vector_info = null;
-            Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVector81(out data_type);
+            DALFactory.DataAccess.GetAssemblyTypeVector81(out data_type);
             if (data_type == null)
                 return null;
             try

@@ -45,7 +45,7 @@ namespace FileReadWriterDAL
         {
             Err = "";
             // Check if the Param FP is provided to read from  the file specified
-            if ((object)FP != null)
+            if (FP != null)
             {
                 try
                 {
@@ -72,7 +72,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type ClassType = null;
 
-            Assembly ASS = DataAccess.GetAssemblyTypeVector82(out ClassType);
+            DataAccess.GetAssemblyTypeVector82(out ClassType);
 
             if (string.IsNullOrEmpty(FILE_PATH) || ClassType == null) { return null; }
             VectorInfo_5_82 V = GD.GET_OBJECT<VectorInfo_5_82>(ClassType, FILE_PATH, out Err);
@@ -124,7 +124,7 @@ namespace FileReadWriterDAL
             try
             {
                 // Check if the Param FP is provided to read from  the file specified
-                if ((object)FP != null)
+                if (FP != null)
                 {
                     try
                     {
@@ -181,7 +181,7 @@ namespace FileReadWriterDAL
 
             VectorInfo_5_82 V = null;
 
-            Assembly ASS = DataAccess.GetAssemblyTypeVector82(out ClassType);
+            DataAccess.GetAssemblyTypeVector82(out ClassType);
 
             if (ClassType == null) { return null; }
 

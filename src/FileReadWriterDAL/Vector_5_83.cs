@@ -45,7 +45,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo header = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             Type GDF_type = null;
-            System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector83(out GDF_type);
+            DALFactory.DataAccess.GetAssemblyTypeVector83(out GDF_type);
             if (string.IsNullOrEmpty(FILE_PATH) || GDF_type == null) return null;
             Model.VectorInfo_5_83 _V83 = GD.GET_OBJECT<Model.VectorInfo_5_83>(GDF_type, FILE_PATH, out Err);
             if (_V83 != null && header != null)
@@ -129,7 +129,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type GDF_type = null;
             Model.VectorInfo_5_83 _5_83 = null;
-            System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector83(out GDF_type);
+            DALFactory.DataAccess.GetAssemblyTypeVector83(out GDF_type);
             if (GDF_type == null) return null;
             try
             {

@@ -153,7 +153,7 @@ namespace FileReadWriterDAL
             HeaderInfo header = new HeaderInfo();
             GenericData gData = new GenericData();
             Type mType = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeVector90(out mType);
+            DataAccess.GetAssemblyTypeVector90(out mType);
 
             if (string.IsNullOrEmpty(FILE_PATH) || mType == null)
                 return null;

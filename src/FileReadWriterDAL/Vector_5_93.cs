@@ -43,7 +43,7 @@ namespace FileReadWriterDAL
             Model.HeaderInfo header = new Model.HeaderInfo();
             GenericData GD = new GenericData();
             Type GDF_type = null;
-            System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
+            DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
             if (string.IsNullOrEmpty(FILE_PATH) || GDF_type == null) return null;
             Model.VectorInfo_5_93 _V93 = GD.GET_OBJECT<Model.VectorInfo_5_93>(GDF_type, FILE_PATH, out Err);
             if (_V93 != null && header != null)
@@ -125,7 +125,7 @@ namespace FileReadWriterDAL
             GenericData GD = new GenericData();
             Type GDF_type = null;
             Model.VectorInfo_5_93 _5_93 = null;
-            System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
+            DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);
             if (GDF_type == null) return null;
             try
             {

@@ -92,7 +92,7 @@ namespace FileReadWriterDAL
 			HeaderInfo header = new HeaderInfo();
 			GenericData GENERIC_DATA = new GenericData();
 			Type _type = null;
-			var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector97(out _type);
+			DALFactory.DataAccess.GetAssemblyTypeVector97(out _type);
 			if (string.IsNullOrEmpty(FILE_PATH) || _type == null) return null;
 			VectorInfo_5_97 V97 = GENERIC_DATA.GET_OBJECT<VectorInfo_5_97>(_type, FILE_PATH, out Err);
 			if (V97 != null && header != null)
@@ -214,7 +214,7 @@ namespace FileReadWriterDAL
 			GenericData GENERIC_DATA = new GenericData();
 			Type _type = null;
 			VectorInfo_5_97 V97 = null;
-			var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector97(out _type);
+			DALFactory.DataAccess.GetAssemblyTypeVector97(out _type);
 			if ( _type == null) return null;
 			try
 			{
