@@ -612,14 +612,14 @@ namespace FileReadWriterDAL
                     var ParamSolek = from line in lineData
                                      select new { solekRecord = line, lineArray = GetParamSolekManpikTypes(line, T_SOLEK) };
 
-                    var manpikHyty = from d in ParamSolek
+                    var manpikRecords = from d in ParamSolek
                                      select new Model.ParamSolekManpikInfo
                                          {
                                              No_entries = (int)Convert.ChangeType(d.lineArray[1], typeof(int)),
                                              parm_upd_date = (DateTime)Convert.ChangeType(d.lineArray[2], typeof(DateTime)),
                                              parmData = (Model.ParmData[])Convert.ChangeType(d.lineArray[3], typeof(Model.ParmData[]))
                                          };
-                    foreach (Model.ParamSolekManpikInfo p in manpikHyty)
+                    foreach (Model.ParamSolekManpikInfo p in manpikRecords)
                     {
                         paramSolek = new Model.ParamSolekManpikInfo();
                         paramSolek.No_entries = p.No_entries;

@@ -170,7 +170,7 @@ namespace FileReadWriterDAL
                 string ERR = "";
                 var VAL = GET_PARAMM(out ERR);
 
-                var XX = H.Value;
+                var headerInstance = H.Value;
                 if (VAL != null && H.IsValueCreated)
                 {
                     Model.HeaderInfo header = null;
@@ -265,8 +265,8 @@ namespace FileReadWriterDAL
                             }
                             else
                             {
-                                var Ty = StructSerializer.Serializer.GetFieldType(T);
-                                FILE = WriteData(param, T, Ass, Ty, ref Builder);
+                                var fieldType = StructSerializer.Serializer.GetFieldType(T);
+                                FILE = WriteData(param, T, Ass, fieldType, ref Builder);
                             }
                         }
 
@@ -353,9 +353,9 @@ namespace FileReadWriterDAL
                 try
                 {
                     IEnumerable<string> LineList = File.ReadAllLines(FILE_PATH, Encoding.GetEncoding(Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
-                    foreach (var Ff in LineList)
+                    foreach (var line in LineList)
                     {
-                        P = GetParammClalimTypes(Ff.ToString(), T, out ERR);
+                        P = GetParammClalimTypes(line.ToString(), T, out ERR);
                     }
                     return P;
                 }

@@ -263,8 +263,6 @@ namespace FileReadWriterDAL
                     if (string.IsNullOrEmpty(FILE_PATH))
                         return false;
 
-                    string lcl_string = null;
-
                     Type T = null;
                     System.Reflection.Assembly assembly = DataAccess.GetAssemblyTypeParammSolekCartTayar(out T);
                     StringBuilder s_b = new StringBuilder();
@@ -283,7 +281,7 @@ namespace FileReadWriterDAL
                             else
                             {
                                 Type t = StructSerializer.Serializer.GetFieldType(pNextField);
-                                lcl_string = WriteTayarData(tayar, pNextField, assembly, t, ref s_b);
+                                WriteTayarData(tayar, pNextField, assembly, t, ref s_b);
                             }
                             
                         }
@@ -327,16 +325,16 @@ namespace FileReadWriterDAL
                         for (int i = 0; i < TAYAR.touristParams.Length; i++)
                         {                            
 
-                            System.Reflection.FieldInfo[] pFiearMsg1 = TAYAR.touristParams[i].GetType().GetFields();
-                            foreach (System.Reflection.FieldInfo pFieldCopy in pFiearMsg1)
+                            System.Reflection.FieldInfo[] pTerminalFields = TAYAR.touristParams[i].GetType().GetFields();
+                            foreach (System.Reflection.FieldInfo pFieldCopy in pTerminalFields)
                             {
                                 String pFieldNameCopy = pFieldCopy.Name;
                                 object[] pTerminalCopyAttribs = pFieldCopy.GetCustomAttributes(typeof(StructElementAttribute), false);
                                 if (pTerminalCopyAttribs != null && pTerminalCopyAttribs.Length > 0)
                                 {
-                                    foreach (Attribute pCucomAttrCopy in pTerminalCopyAttribs)
+                                    foreach (Attribute pCustomAttrCopy in pTerminalCopyAttribs)
                                     {
-                                        StructElementAttribute pEleAttrCopy = pCucomAttrCopy as StructElementAttribute;
+                                        StructElementAttribute pEleAttrCopy = pCustomAttrCopy as StructElementAttribute;
                                         if (pEleAttrCopy == null)
                                             continue;
 
@@ -370,7 +368,6 @@ namespace FileReadWriterDAL
                 System.Reflection.FieldInfo[] oFields = T.GetFields();
                 char[] record = Line.ToCharArray();
                 Type _pType = null;
-                string lcl_0 = null;
                 Type _pTerminalDataType = null;
 
                 for (int i = 0; i < oFields.Length; ++i)
@@ -402,18 +399,17 @@ namespace FileReadWriterDAL
                                         {
                                             touristData = new Model.TouristParams();
 
-                                            System.Reflection.FieldInfo[] pFiearMsg1 = TerminalType.GetFields();
-                                            for (int k = 0; k < pFiearMsg1.Length; k++)
+                                            System.Reflection.FieldInfo[] pTerminalFields = TerminalType.GetFields();
+                                            for (int k = 0; k < pTerminalFields.Length; k++)
                                             {
-                                                String pFieldNameCopy = pFiearMsg1[k].Name;
-                                                _pTerminalDataType = Serializer.GetFieldType(pFiearMsg1[k]);
-                                                object[] pTerminalCopyAttribs = pFiearMsg1[k].GetCustomAttributes(typeof(StructElementAttribute), false);
-                                                foreach (Attribute pCucomAttrCopy in pTerminalCopyAttribs)
+                                                _pTerminalDataType = Serializer.GetFieldType(pTerminalFields[k]);
+                                                object[] pTerminalCopyAttribs = pTerminalFields[k].GetCustomAttributes(typeof(StructElementAttribute), false);
+                                                foreach (Attribute pCustomAttrCopy in pTerminalCopyAttribs)
                                                 {
-                                                    StructElementAttribute pEleAttrCopy = pCucomAttrCopy as StructElementAttribute;
+                                                    StructElementAttribute pEleAttrCopy = pCustomAttrCopy as StructElementAttribute;
                                                     if (pEleAttrCopy == null)
                                                         continue;
-                                                    lcl_0 = Serializer.SetObjectData(record, _pTerminalDataType, touristData, pEleAttrCopy, ref pFiearMsg1[k], (j * occurance));
+                                                    Serializer.SetObjectData(record, _pTerminalDataType, touristData, pEleAttrCopy, ref pTerminalFields[k], (j * occurance));
                                                 }
                                             }
                                             terminalDataArray.SetValue(touristData, j);
@@ -423,7 +419,7 @@ namespace FileReadWriterDAL
                                 }
                                 else
                                 {
-                                    lcl_0 = Serializer.SetObjectData(record, _pType, parmSInfo, oEleAttr, ref oFields[i], 0);
+                                    Serializer.SetObjectData(record, _pType, parmSInfo, oEleAttr, ref oFields[i], 0);
                                 }
                             }
                         }

@@ -280,7 +280,6 @@ namespace FileReadWriterDAL
                                     foreach (FieldInfo fi in Fs)
                                     {
                                         Type FT = Serializer.GetFieldType(fi);
-                                        string Ff = fi.Name;
                                         object[] Attrs = fi.GetCustomAttributes(typeof(StructElementAttribute), false);
                                         if (Attrs != null && Attrs.Length > 0)
                                         {
@@ -304,7 +303,7 @@ namespace FileReadWriterDAL
             if (string.IsNullOrEmpty(FILE_PATH)) return null;
             Type H_TYPE = null;
             Assembly H_ASS = DataAccess.GetAssemblyTypeTecrotShitaZero(out H_TYPE);
-            object O_O = null;
+            object T_ZERO_OBJ = null;
             if (H_ASS != null && H_TYPE != null)
             {
                 try
@@ -312,10 +311,10 @@ namespace FileReadWriterDAL
                     IEnumerable<string> NEXT_RECORDs = File.ReadAllLines(FILE_PATH, System.Text.Encoding.GetEncoding(StructSerializer.Serializer.encoding)).Where(line => !string.IsNullOrWhiteSpace(line));
                     foreach (string line in NEXT_RECORDs)
                     {
-                        O_O = TecrotShitaZeroTypes(line.ToString(), H_TYPE);
+                        T_ZERO_OBJ = TecrotShitaZeroTypes(line.ToString(), H_TYPE);
                         INDEX_POSITION = -1;
                     }
-                    return (TecrotShitaZeroInfo_4_2)O_O;
+                    return (TecrotShitaZeroInfo_4_2)T_ZERO_OBJ;
                 }
                 catch (Exception ee)
                 {
@@ -358,10 +357,10 @@ namespace FileReadWriterDAL
                                     FIELDs[i].SetValue(O, Arr);
                                     for (int j = 0; j < Arr.Length; j++)
                                     {
-                                        object Oo = NEXT_FIELD_TYPE.GetElementType().GetConstructor(System.Type.EmptyTypes).Invoke(new object[] { });
+                                        object ELEMENT = NEXT_FIELD_TYPE.GetElementType().GetConstructor(System.Type.EmptyTypes).Invoke(new object[] { });
                                         INDEX_POSITION = j * er.Size > 0 ? j * er.Size + er.Position : 0;
-                                        TecrotShitaZeroTypes(Line, Oo.GetType(), Oo);
-                                        Arr.SetValue(Oo, j);
+                                        TecrotShitaZeroTypes(Line, ELEMENT.GetType(), ELEMENT);
+                                        Arr.SetValue(ELEMENT, j);
                                     }
                                 
 				                }

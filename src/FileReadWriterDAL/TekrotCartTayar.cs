@@ -310,7 +310,6 @@ namespace FileReadWriterDAL
                             {
                                 Type fT_1 = FI_1.FieldType;
                                 fT_1 = Serializer.GetFieldType(FI_1);
-                                string fN_1 = FI_1.Name;
                                 object[] attrList_1 = FI_1.GetCustomAttributes(typeof(StructElementAttribute), false);
                                 if (attrList_1 != null && attrList_1.Length > 0)
                                 {
@@ -413,10 +412,10 @@ namespace FileReadWriterDAL
                                 fis[i].SetValue(O, arr1);
                                 for (int k = 0; k < arr1.Length; k++)
                                 {
-                                    object O_0 = fType.GetElementType().GetConstructor(Type.EmptyTypes).Invoke(new object[] { });
+                                    object element = fType.GetElementType().GetConstructor(Type.EmptyTypes).Invoke(new object[] { });
                                     INDEX_POSITION = (k * elemAttr.Size) > 0 ? (k * elemAttr.Size) + elemAttr.Position : 0;
-                                    TekrotCartTayarTypes(Line, O_0.GetType(), O_0);
-                                    arr1.SetValue(O_0, k);
+                                    TekrotCartTayarTypes(Line, element.GetType(), element);
+                                    arr1.SetValue(element, k);
                                 }
                             }
                             else if (fType.IsPrimitive || fType == typeof(String))

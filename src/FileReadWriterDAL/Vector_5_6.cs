@@ -446,9 +446,9 @@ namespace FileReadWriterDAL
 
 
 
-                                        foreach (Attribute XX in CustomAttributes_1)
+                                        foreach (Attribute ATTR_1 in CustomAttributes_1)
                                         {
-                                            StructElementAttribute STRUCT_ELMT_1 = XX as StructElementAttribute;
+                                            StructElementAttribute STRUCT_ELMT_1 = ATTR_1 as StructElementAttribute;
                                             if (STRUCT_ELMT_1 == null) { continue; }
 
                                             if (T1.IsArray)
