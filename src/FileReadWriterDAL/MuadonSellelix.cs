@@ -301,7 +301,7 @@ namespace FileReadWriterDAL
                             }
                             else
                             {
-                                GetWriteMuadonIsracarData(m_sellelix, field, ass, type, ref sb);
+                                GetWriteMuadonSellelixData(m_sellelix, field, ass, type, ref sb);
                             }
                         }
 
@@ -321,7 +321,7 @@ namespace FileReadWriterDAL
             return true;
         }
 
-        private void GetWriteMuadonIsracarData(MuadonSellelixInfo_3_6_1 m_sellelix, System.Reflection.FieldInfo NEXT_FIELD, Assembly H_ASS, System.Type H_TYPE, ref StringBuilder S_B)
+        private void GetWriteMuadonSellelixData(MuadonSellelixInfo_3_6_1 m_sellelix, System.Reflection.FieldInfo NEXT_FIELD, Assembly H_ASS, System.Type H_TYPE, ref StringBuilder S_B)
         {
             System.Type d_type = Serializer.GetFieldType(NEXT_FIELD);
             object[] attr = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
@@ -373,7 +373,7 @@ namespace FileReadWriterDAL
                     }//if array
                 }//foreach
             }//if attr
-        }//GetWriteMuadonIsracarData
+        }//GetWriteMuadonSellelixData
 
         public MuadonSellelixInfo_3_6_1 GET_M_SELLELIX()
         {

@@ -262,7 +262,7 @@ namespace FileReadWriterDAL
                             }
                             else
                             {
-                                GetWriteTecrotShitaOneData(T_TAYAR, FI, ass, t, ref S_B);
+                                GetWriteTekrotCartTayarData(T_TAYAR, FI, ass, t, ref S_B);
 
                             }
                         }
@@ -280,7 +280,7 @@ namespace FileReadWriterDAL
             }
             return true;
         }
-        private void GetWriteTecrotShitaOneData(TekrotCartTayarInfo_4_4 T_TAYAR, FieldInfo NEXT_FIELD, Assembly H_ASS, Type H_TYPE, ref StringBuilder S_B)
+        private void GetWriteTekrotCartTayarData(TekrotCartTayarInfo_4_4 T_TAYAR, FieldInfo NEXT_FIELD, Assembly H_ASS, Type H_TYPE, ref StringBuilder S_B)
         {
             Type fType = Serializer.GetFieldType(NEXT_FIELD);
             object[] attrList = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
