@@ -348,23 +348,23 @@ namespace FileReadWriterDAL
 
                         if (ft.IsArray == true)
                         {
-                            System.Array casna;
+                            System.Array entries;
                             int s_pos;
 
 
                             if (ft.GetElementType().IsPrimitive || ft.GetElementType() == typeof(string) || ft.GetElementType().IsEnum)
                             {
 
-                                casna = System.Array.CreateInstance(ft.GetElementType(), Convert.ToInt32(O.GetType().GetField(@"no_entries").GetValue(O)));
+                                entries = System.Array.CreateInstance(ft.GetElementType(), Convert.ToInt32(O.GetType().GetField(@"no_entries").GetValue(O)));
                                 s_pos = INDEX_POSITION == 0 ? casa.Position : INDEX_POSITION;
 
-                                for (int j = 0; j < casna.Length; ++j)
+                                for (int j = 0; j < entries.Length; ++j)
                                 {
-                                    casna.SetValue(StructSerializer.Serializer.GetEnurableData(Rec, s_pos, casa.Size), j);
+                                    entries.SetValue(StructSerializer.Serializer.GetEnurableData(Rec, s_pos, casa.Size), j);
                                     s_pos += casa.Size;
                                 }
 
-                                fi[i1].SetValue(O, casna);
+                                fi[i1].SetValue(O, entries);
                                 O.GetType().GetProperty("IndexPosirion").SetValue(O, s_pos, null);// Track the Position Indicator in the source object for passing in to recursive calls
                             }
                             else
@@ -374,10 +374,10 @@ namespace FileReadWriterDAL
                                 {
                                     if (O.GetType() == typeof(MesparMoadonCalInfo_3_6_4))
                                     {
-                                        casna = System.Array.CreateInstance(ft.GetElementType(), Convert.ToInt32(O.GetType().GetField(@"No_brands").GetValue(O)));
-                                        fi[i1].SetValue(O, casna);
+                                        entries = System.Array.CreateInstance(ft.GetElementType(), Convert.ToInt32(O.GetType().GetField(@"No_brands").GetValue(O)));
+                                        fi[i1].SetValue(O, entries);
 
-                                        for (int k = 0; k < casna.Length; ++k)
+                                        for (int k = 0; k < entries.Length; ++k)
                                         {
                                             object O_NEW = ft.GetElementType().GetConstructor(System.Type.EmptyTypes).Invoke(new object[0]);
                                             if (k > 0)
@@ -389,7 +389,7 @@ namespace FileReadWriterDAL
                                                 }
                                             }
                                             MesparMoadonCalTypes(Line, O_NEW.GetType(), O_NEW, INDEX_POSITION);
-                                            casna.SetValue(O_NEW, k);
+                                            entries.SetValue(O_NEW, k);
                                         }
                                     }
                                 }
