@@ -87,13 +87,13 @@ namespace PelbeRo
         public static string GetShortTimeFromTimeString(string data)
         {
             if (string.IsNullOrEmpty(data)) return new string(' ', 6);
-            string StandartTime = "";
+            string StandardTime = "";
             for (int i = 0; i < data.Length; i++)
             {
                 if (Char.IsDigit(data[i]))
-                    StandartTime += data[i];
+                    StandardTime += data[i];
             }
-            return StandartTime;
+            return StandardTime;
         }
         public static string GetShortTime(string data)
         {
@@ -134,7 +134,7 @@ namespace PelbeRo
             {
                 if (!Directory.Exists(DirPath))
                 {
-                    DirectoryInfo newDIr = Directory.CreateDirectory(DirPath);
+                    Directory.CreateDirectory(DirPath);
                 }
             }
             catch { }
@@ -223,21 +223,20 @@ namespace PelbeRo
         }
         public static string GetFormatData(string data, int length, bool IsNumericData, bool IsLeftPad)
         {
-            const bool isTrue = true;
             if (IsLeftPad == false)
             {
                 if (IsNumericData == false)
                     return data.Length > length ? data.Substring(0, length - 2) + data.Substring(data.Length - 2, 2) : data.PadRight(length, ' ');
-                else if(IsNumericData==isTrue)
+                else if(IsNumericData)
                     return data.Length > length ? data.Substring(0, length - 2) + data.Substring(data.Length - 2, 2) : data.PadRight(length, '0');
             }
             else 
             {
-                if(IsLeftPad==isTrue)
+                if(IsLeftPad)
                 {
                     if (IsNumericData == false)
                         return data.Length > length ? data.Substring(0, length - 2) + data.Substring(data.Length - 2, 2) : data.PadLeft(length, ' ');
-                    else if(IsNumericData==isTrue)
+                    else if(IsNumericData)
                         return data.Length > length ? data.Substring(0, length - 2) + data.Substring(data.Length - 2, 2) : data.PadLeft(length, '0');
                 }
                 else
@@ -374,13 +373,13 @@ namespace PelbeRo
             }
             return false;
         }
-        private static string HebrewRevers(string data)
+        private static string HebrewReverse(string data)
         {
             if (string.IsNullOrEmpty(data)) return data;
             try
             {
-                string charBefor = "";
-                string sterting = "";
+                string trailingSpaces = "";
+                string leadingSpaces = "";
                 char[] arr = null;
                 int i = 0;
                 //start with space else ending with space
@@ -390,7 +389,7 @@ namespace PelbeRo
                     for (; i >= 0; i--)
                     {
                         if (data[i] == ' ')
-                            charBefor += data[i];
+                            trailingSpaces += data[i];
                         else
                             break;
                     }
@@ -400,14 +399,14 @@ namespace PelbeRo
                     for (i = 0; i < data.Length; i++)
                     {
                         if (data[i] == ' ')
-                            sterting += data[i];
+                            leadingSpaces += data[i];
                         else
                             break;
                     }
                 }
                 arr = data.Trim().ToCharArray();
                 Array.Reverse(arr);
-                return sterting + new string(arr) + charBefor;
+                return leadingSpaces + new string(arr) + trailingSpaces;
             }
             catch{}
             return data;
@@ -442,53 +441,53 @@ namespace PelbeRo
         public static string IsContainDigitsHebReversConverter(string data)
         {
             if (string.IsNullOrEmpty(data)) return data;
-            string DigitsAndSomthHter = "";
-            string HebreChars = "";
+            string otherChars = "";
+            string hebrewChars = "";
             try
             {
-                StringBuilder resulter = new StringBuilder();
+                StringBuilder result = new StringBuilder();
                 for (int i = 0; i < data.Length; i++)
                 {
-                    var curerntChar = (int)data[i];
+                    var currentChar = (int)data[i];
                     if ((data[i] < 1487 || data[i] > 1515) && data[i] != '"' && data[i] != ' ')
                     {
-                        DigitsAndSomthHter += data[i];
-                        if (!string.IsNullOrEmpty(HebreChars))
+                        otherChars += data[i];
+                        if (!string.IsNullOrEmpty(hebrewChars))
                         {
-                            if (string.IsNullOrWhiteSpace(HebreChars))
-                                resulter.Append(HebreChars);
+                            if (string.IsNullOrWhiteSpace(hebrewChars))
+                                result.Append(hebrewChars);
                             else
-                                resulter.Append(HebrewRevers(HebreChars));
-                            HebreChars = "";
+                                result.Append(HebrewReverse(hebrewChars));
+                            hebrewChars = "";
                         }
                     }
                     else
                     {
-                        if (curerntChar == 32 && string.IsNullOrWhiteSpace(HebreChars))
+                        if (currentChar == 32 && string.IsNullOrWhiteSpace(hebrewChars))
                         {
-                            if (!string.IsNullOrEmpty(DigitsAndSomthHter))
+                            if (!string.IsNullOrEmpty(otherChars))
                             {
-                                resulter.Append(DigitsAndSomthHter);
-                                DigitsAndSomthHter = "";
+                                result.Append(otherChars);
+                                otherChars = "";
                             }
-                            resulter.Append(data[i]);
+                            result.Append(data[i]);
                         }
                         else
                         {
-                            HebreChars += data[i];
-                            if (!string.IsNullOrEmpty(DigitsAndSomthHter))
+                            hebrewChars += data[i];
+                            if (!string.IsNullOrEmpty(otherChars))
                             {
-                                resulter.Append(DigitsAndSomthHter);
-                                DigitsAndSomthHter = "";
+                                result.Append(otherChars);
+                                otherChars = "";
                             }
                         }
                     }
                 }
-                if (!string.IsNullOrEmpty(DigitsAndSomthHter))
-                    resulter.Append(DigitsAndSomthHter);
-                if (!string.IsNullOrEmpty(HebreChars))
-                    resulter.Append(HebrewRevers(HebreChars));
-                return resulter.ToString();
+                if (!string.IsNullOrEmpty(otherChars))
+                    result.Append(otherChars);
+                if (!string.IsNullOrEmpty(hebrewChars))
+                    result.Append(HebrewReverse(hebrewChars));
+                return result.ToString();
             }
             catch { }
             return data;

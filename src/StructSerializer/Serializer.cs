@@ -50,7 +50,7 @@ namespace StructSerializer
             {
                 return str_t.Where((r, index) => index >= Position && index < Position + Size);
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 return null;
             }
@@ -73,7 +73,7 @@ namespace StructSerializer
             {
                 return str_t.Where((r, index) => index >= Position && index < Position + Size);
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 return null;
             }
@@ -88,7 +88,7 @@ namespace StructSerializer
                     return null;
 
                 if (f.MemberType == MemberTypes.Field)
-                    T = ((FieldInfo)f).FieldType;
+                    T = f.FieldType;
                 else if (f.MemberType == MemberTypes.Property)
                     T = f.GetType();
 
@@ -152,9 +152,9 @@ namespace StructSerializer
             if (f == null) return null;
             Type T = null;
             if (f.MemberType == MemberTypes.Field)
-                T = ((FieldInfo)f).FieldType;
+                T = f.FieldType;
             else
-                T = ((FieldInfo)f).GetType();
+                T = f.GetType();
 
             return T;
         }
@@ -192,7 +192,7 @@ namespace StructSerializer
             return sb.ToString();
         }
 
-        #region HELPER_METHORDS
+        #region HELPER_METHODS
         /// <summary>
         /// IComparable me element will be compare
         /// </summary>
@@ -217,14 +217,12 @@ namespace StructSerializer
 
         #endregion
 
-        public static string SetObjectData(char[] data, Type T, object obj, StructElementAttribute attr, string DT_PRED, ref FieldInfo field, int INDEX_POSITION = 0)
+        public static string SetObjectData(char[] data, Type T, object obj, StructElementAttribute attr, string DT_PREF, ref FieldInfo field, int INDEX_POSITION = 0)
         {
             if (data == null || data.Length == 0 || T == null || obj == null || attr == null || field == null)
-                return "SetObjectData error: reference of object is NULL"; ;
+                return "SetObjectData error: reference of object is NULL";
             try
             {
-                int tmpoff = attr.Position + INDEX_POSITION;
-
                 if (T.IsPrimitive || T == typeof(System.Decimal))
                 {
                     if (T == typeof(System.Int32))
@@ -245,7 +243,7 @@ namespace StructSerializer
                 else if (T == typeof(string))
                     field.SetValue(obj, GetEnurableData(data, attr.Position + INDEX_POSITION, attr.Size));
                 else if (T == typeof(System.DateTime))
-                    field.SetValue(obj, Helper.GetShortDate(GetEnurableData(data, attr.Position + INDEX_POSITION, attr.Size), DT_PRED));
+                    field.SetValue(obj, Helper.GetShortDate(GetEnurableData(data, attr.Position + INDEX_POSITION, attr.Size), DT_PREF));
             }
             catch (Exception exc)
             {
@@ -257,11 +255,9 @@ namespace StructSerializer
         public static string SetObjectData(char[] data, Type T, object obj, StructElementAttribute attr, ref FieldInfo field, int INDEX_POSITION = 0)
         {
             if (data == null || data.Length == 0 || T == null || obj == null || attr == null || field == null)
-                return "SetObjectData error: reference of object is NULL"; ;
+                return "SetObjectData error: reference of object is NULL";
             try
             {
-                int tmpoff = attr.Position + INDEX_POSITION;
-
                 if (T.IsPrimitive || T == typeof(System.Decimal))
                 {
                     if (T == typeof(System.Int32))
@@ -295,7 +291,7 @@ namespace StructSerializer
         public static string SetObjectDataByPosition(char[] data, Type T, object obj, StructElementAttribute attr, ref FieldInfo field, int INDEX_POSITION)
         {
             if (data == null || data.Length == 0 || T == null || obj == null || attr == null || field == null || INDEX_POSITION < 0)
-                return "SetObjectData error: reference of object is NULL"; ;
+                return "SetObjectData error: reference of object is NULL";
             try
             {
                 if (T.IsPrimitive || T == typeof(System.Decimal))
@@ -328,7 +324,7 @@ namespace StructSerializer
             return null;
         }
 
-        private static bool isHebrue(string data)
+        private static bool IsHebrew(string data)
         {
             if (string.IsNullOrEmpty(data)) return false;
             try
@@ -342,7 +338,7 @@ namespace StructSerializer
             catch { }
             return false;
         }
-        private static string HebruwRevers(string data)
+        private static string HebrewReverse(string data)
         {
             if (string.IsNullOrEmpty(data)) return data;
             try
@@ -367,7 +363,6 @@ namespace StructSerializer
 
                 for (int i = data.Length - 1; i >= 0; i--)
                 {
-                    int k = data[i];
                     if (data[i] < 1487 || data[i] > 1515)
                     {
                         Digits += data[i];
@@ -382,13 +377,13 @@ namespace StructSerializer
                         Hb += data[i];
                         if (!string.IsNullOrEmpty(Digits))
                         {
-                            sb.Append(HebruwRevers(Digits));
+                            sb.Append(HebrewReverse(Digits));
                             Digits = "";
                         }
                     }           
                 }
                 if (!string.IsNullOrEmpty(Digits))
-                    sb.Append(HebruwRevers(Digits));
+                    sb.Append(HebrewReverse(Digits));
                 if (!string.IsNullOrEmpty(Hb))
                 {
                     sb.Append(Hb);
@@ -447,7 +442,7 @@ namespace StructSerializer
                     else
                         throw new ArgumentException("Element " + field.Name + " Typeof String is not NUMERIC!");
                 }
-                else if (IS_TANDEM && isHebrue(data))
+                else if (IS_TANDEM && IsHebrew(data))
                 {
                     data = IsContainDigitsHeb(data);
                     val = data;
