@@ -364,7 +364,7 @@ namespace PelbeRo
             {
                 for (int i = 0; i < data.Length; i++)
                 {
-                    if (char.IsLetter(data[i]) && (data[i] > 1487 && data[i] < 1515))
+                    if (char.IsLetter(data[i]) && (data[i] > (int)ASCI_DATA.HEBREW_MIN && data[i] < (int)ASCI_DATA.HEBREW_MAX))
                         return true;
                 }
             }
@@ -449,7 +449,7 @@ namespace PelbeRo
                 for (int i = 0; i < data.Length; i++)
                 {
                     var currentChar = (int)data[i];
-                    if ((data[i] < 1487 || data[i] > 1515) && data[i] != '"' && data[i] != ' ')
+                    if ((data[i] < (int)ASCI_DATA.HEBREW_MIN || data[i] > (int)ASCI_DATA.HEBREW_MAX) && data[i] != '"' && data[i] != ' ')
                     {
                         otherChars += data[i];
                         if (!string.IsNullOrEmpty(hebrewChars))
@@ -463,7 +463,7 @@ namespace PelbeRo
                     }
                     else
                     {
-                        if (currentChar == 32 && string.IsNullOrWhiteSpace(hebrewChars))
+                        if (currentChar == (int)ASCI_DATA.EMPTY && string.IsNullOrWhiteSpace(hebrewChars))
                         {
                             if (!string.IsNullOrEmpty(otherChars))
                             {

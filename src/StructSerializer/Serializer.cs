@@ -331,7 +331,7 @@ namespace StructSerializer
             {
                 for (int i = 0; i < data.Length; i++)
                 {
-                    if (Char.IsLetter(data[i]) && (data[i] > 1487 && data[i] < 1515))//Hebrue
+                    if (Char.IsLetter(data[i]) && (data[i] > (int)ASCI_DATA.HEBREW_MIN && data[i] < (int)ASCI_DATA.HEBREW_MAX))//Hebrew
                         return true;
                 }
             }
@@ -363,7 +363,7 @@ namespace StructSerializer
 
                 for (int i = data.Length - 1; i >= 0; i--)
                 {
-                    if (data[i] < 1487 || data[i] > 1515)
+                    if (data[i] < (int)ASCI_DATA.HEBREW_MIN || data[i] > (int)ASCI_DATA.HEBREW_MAX)
                     {
                         Digits += data[i];
                         if (!string.IsNullOrEmpty(Hb))
