@@ -135,7 +135,6 @@ namespace Model
 
         public int CompareTo(TouristParams other)
         {
-            TouristParams tt = new TouristParams();
             try
             {
                 if (this.brand.CompareTo(other.brand) == 0
