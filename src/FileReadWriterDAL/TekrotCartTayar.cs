@@ -84,7 +84,6 @@ namespace FileReadWriterDAL
             else
                 return null;
         }
-        #region Refactored Code
         private void GetFilePath(string FP, out string Err)
         {
             Err = "";
@@ -216,7 +215,6 @@ namespace FileReadWriterDAL
                 return null;
             }
         }
-        #endregion
 
         public TekrotCartTayarInfo_4_4 GetTekrotCartTayar1()
         {
@@ -344,7 +342,6 @@ namespace FileReadWriterDAL
 
         }
 
-        #region UngecSpecific
         public TekrotCartTayarInfo_4_4 GET_CART_TAYAR()
         {
             if (String.IsNullOrEmpty(this.FILE_PATH))
@@ -443,6 +440,5 @@ namespace FileReadWriterDAL
             }
             return O;
         }
-        #endregion
     }
 }

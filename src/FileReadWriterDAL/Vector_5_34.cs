@@ -83,7 +83,6 @@ namespace FileReadWriterDAL
             else
                 return null;
         }
-        #region Refactored Code
         private void GetFilePath(string FP, out string Err)
         {
             Err = "";
@@ -217,7 +216,6 @@ namespace FileReadWriterDAL
                 return null;
             }
         }
-        #endregion
 
 
 
