@@ -161,11 +161,11 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
 
-                MuadonSellelixInfo_3_6_1 ism = GetMuadonSellelix(out Err, FILE_PATH);
+                MuadonSellelixInfo_3_6_1 old_sellelix = GetMuadonSellelix(out Err, FILE_PATH);
 
-                if ((ism == null && Helper.IsFileNotExist(Err)) ||
-                    ism == null && string.IsNullOrWhiteSpace(Err) ||
-                    ism.CompareTo(m_sellelix) > 0)
+                if ((old_sellelix == null && Helper.IsFileNotExist(Err)) ||
+                    old_sellelix == null && string.IsNullOrWhiteSpace(Err) ||
+                    old_sellelix.CompareTo(m_sellelix) > 0)
                 {
                     //create file
                     System.Type type = null;
@@ -281,8 +281,8 @@ namespace FileReadWriterDAL
 
             try
             {
-                Model.MuadonSellelixInfo_3_6_1 ism = GetMuadonSellelix(out Err, null);
-                if (ism == null || ism.CompareTo(m_sellelix) > 0)
+                Model.MuadonSellelixInfo_3_6_1 old_sellelix = GetMuadonSellelix(out Err, null);
+                if (old_sellelix == null || old_sellelix.CompareTo(m_sellelix) > 0)
                 {
                     if (string.IsNullOrEmpty(FILE_PATH)) return false;
 
@@ -330,8 +330,8 @@ namespace FileReadWriterDAL
 
                 foreach (System.Attribute a in attr)
                 {
-                    StructElementAttribute seta = a as StructElementAttribute;
-                    if (seta == null)
+                    StructElementAttribute elementAttr = a as StructElementAttribute;
+                    if (elementAttr == null)
                     {
                         continue;
                     }
@@ -339,12 +339,12 @@ namespace FileReadWriterDAL
                     if (d_type == typeof(string) ||
                         d_type.IsPrimitive)
                     {
-                        S_B.Append( Helper.GetFormatData(NEXT_FIELD.GetValue(m_sellelix).ToString(), seta.Size, true, true) );
+                        S_B.Append( Helper.GetFormatData(NEXT_FIELD.GetValue(m_sellelix).ToString(), elementAttr.Size, true, true) );
                     }
                     else if(d_type.IsArray)
                     {
-                        System.Type ad = Serializer.GetFieldType(NEXT_FIELD);
-                        if (ad == typeof(Model.M_SELLELIX[]))
+                        System.Type fieldType = Serializer.GetFieldType(NEXT_FIELD);
+                        if (fieldType == typeof(Model.M_SELLELIX[]))
                         {
                             //array of objects - m_isracapr
                             for (int i = 0; i < m_sellelix.ARR_M_SELLELIX.Length; i++)
@@ -356,15 +356,15 @@ namespace FileReadWriterDAL
                                     object[] attrs = field.GetCustomAttributes(typeof(StructElementAttribute), false);
                                     if (attrs != null && attrs.Length > 0)
                                     {
-                                        foreach (System.Attribute attrsa in attrs)
+                                        foreach (System.Attribute attr_1 in attrs)
                                         {
-                                            StructElementAttribute setaa = attrsa as StructElementAttribute;
-                                            if (setaa == null)
+                                            StructElementAttribute elementAttr_1 = attr_1 as StructElementAttribute;
+                                            if (elementAttr_1 == null)
                                             {
                                                 continue;
                                             }
 
-                                            S_B.Append( Helper.GetFormatData(field.GetValue(m_sellelix.ARR_M_SELLELIX[i]).ToString(), setaa.Size, true, true) );
+                                            S_B.Append( Helper.GetFormatData(field.GetValue(m_sellelix.ARR_M_SELLELIX[i]).ToString(), elementAttr_1.Size, true, true) );
                                         }//foreach
                                     }//if attrs length
                                 }//foreach fields
@@ -432,11 +432,11 @@ namespace FileReadWriterDAL
                     object[] attr = fields[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if (attr != null && attr.Length > 0)
                     {
-                        StructElementAttribute seta = null;
+                        StructElementAttribute elementAttr = null;
                         foreach (System.Attribute a in attr)
                         {
-                            seta = a as StructElementAttribute;
-                            if (seta == null)
+                            elementAttr = a as StructElementAttribute;
+                            if (elementAttr == null)
                             {
                                 continue;
                             }
@@ -457,7 +457,7 @@ namespace FileReadWriterDAL
                                     for (int index = 0; index < arr.Length; index++)
                                     {
                                         object o = type.GetElementType().GetConstructor(System.Type.EmptyTypes).Invoke(new object[0]);
-                                        INDEX_POSITION = index * seta.Size;
+                                        INDEX_POSITION = index * elementAttr.Size;
                                         GetMuadonSellelixTypes(Line, o.GetType(), o, INDEX_POSITION);
                                         arr.SetValue(o, index);
                                     }
@@ -468,10 +468,10 @@ namespace FileReadWriterDAL
                         {
                             if (INDEX_POSITION > 0)
                             {
-                                Serializer.SetObjectData(char_line, type, O, seta, ref fields[i], INDEX_POSITION);
+                                Serializer.SetObjectData(char_line, type, O, elementAttr, ref fields[i], INDEX_POSITION);
                             }
                             else
-                                Serializer.SetObjectData(char_line, type, O, seta, ref fields[i], 0);
+                                Serializer.SetObjectData(char_line, type, O, elementAttr, ref fields[i], 0);
                         }
                     }//if attr.length > 0
                 }//for

@@ -49,9 +49,9 @@ namespace FileReadWriterDAL
                 {
                     GetFilePath(FP, out Err);
                 }
-                catch (Exception mx)
+                catch (Exception ex)
                 {
-                    Err = mx.Message;
+                    Err = ex.Message;
                     FILE_PATH = null;
                 }
 
@@ -161,9 +161,9 @@ namespace FileReadWriterDAL
                     return false;
                 }
             }
-            catch (Exception gx)
+            catch (Exception ex)
             {
-                PelbeRo.Helper.WriteLog(gx.Message);
+                PelbeRo.Helper.WriteLog(ex.Message);
                 return false;
             }
             return true;
@@ -189,9 +189,9 @@ namespace FileReadWriterDAL
 
                 }
             }
-            catch (Exception gb)
+            catch (Exception ex)
             {
-                PelbeRo.Helper.WriteLog(gb.Message);
+                PelbeRo.Helper.WriteLog(ex.Message);
             }
 
             return null;
@@ -219,9 +219,9 @@ namespace FileReadWriterDAL
                 }
                 return null;
             }
-            catch (Exception mxv)
+            catch (Exception ex)
             {
-                PelbeRo.Helper.WriteLog(mxv.Message);
+                PelbeRo.Helper.WriteLog(ex.Message);
                 return parmS;
             }
         }
@@ -241,9 +241,9 @@ namespace FileReadWriterDAL
 
                 return null;
             }
-            catch (Exception mn)
+            catch (Exception ex)
             {
-                PelbeRo.Helper.WriteLog(mn.Message);
+                PelbeRo.Helper.WriteLog(ex.Message);
                 return null;
             }
         }
@@ -296,9 +296,9 @@ namespace FileReadWriterDAL
                 else
                     return true;
             }
-            catch (Exception nb)
+            catch (Exception ex)
             {
-                PelbeRo.Helper.WriteLog(nb.Message);
+                PelbeRo.Helper.WriteLog(ex.Message);
             }
             return false;
         }
@@ -328,7 +328,6 @@ namespace FileReadWriterDAL
                             System.Reflection.FieldInfo[] pTerminalFields = TAYAR.touristParams[i].GetType().GetFields();
                             foreach (System.Reflection.FieldInfo pFieldCopy in pTerminalFields)
                             {
-                                String pFieldNameCopy = pFieldCopy.Name;
                                 object[] pTerminalCopyAttribs = pFieldCopy.GetCustomAttributes(typeof(StructElementAttribute), false);
                                 if (pTerminalCopyAttribs != null && pTerminalCopyAttribs.Length > 0)
                                 {
@@ -464,9 +463,9 @@ namespace FileReadWriterDAL
 
                     return parmSInfo;
                 }
-                catch (Exception ed)
+                catch (Exception ex)
                 {
-                    PelbeRo.Helper.WriteLog(ed.Message);
+                    PelbeRo.Helper.WriteLog(ex.Message);
                 }
             }
             return null;

@@ -304,58 +304,56 @@ namespace FileReadWriterDAL
 
         private void GetWriteVectorData(VectorInfo_5_4 V, FieldInfo NEXT_FIELD, Assembly H_ASS, System.Type H_TYPE, ref StringBuilder S_B)
         {
-            Type _NF = Serializer.GetFieldType(NEXT_FIELD);
+            Type FIELD_TYPE = Serializer.GetFieldType(NEXT_FIELD);
             object[] Att_V = NEXT_FIELD.GetCustomAttributes(typeof(StructElementAttribute), false);
 
             if (Att_V != null)
             {
-                StructElementAttribute _SE__A = null;
-                foreach (Attribute _A in Att_V)
+                StructElementAttribute STRUCT_ELMT = null;
+                foreach (Attribute ATTR in Att_V)
                 {
-                    _SE__A = _A as StructElementAttribute;
+                    STRUCT_ELMT = ATTR as StructElementAttribute;
 
-                    if (_SE__A == null) continue;
+                    if (STRUCT_ELMT == null) continue;
 
-                    if (_NF == typeof(string) || _NF.IsPrimitive)
+                    if (FIELD_TYPE == typeof(string) || FIELD_TYPE.IsPrimitive)
                     {
-                        S_B.Append(Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), _SE__A.Size, true, true));
+                        S_B.Append(Helper.GetFormatData(NEXT_FIELD.GetValue(V).ToString(), STRUCT_ELMT.Size, true, true));
                     }
-                    else if (_NF.IsArray)
+                    else if (FIELD_TYPE.IsArray)
                     {
-                        if (_NF == typeof(string[]) || _NF == typeof(int[]))
+                        if (FIELD_TYPE == typeof(string[]) || FIELD_TYPE == typeof(int[]))
                         {
-                            Array _NFV = (Array)NEXT_FIELD.GetValue(V);
-                            for (int i = 0; i < _NFV.Length; i++)
+                            Array VALUES = (Array)NEXT_FIELD.GetValue(V);
+                            for (int i = 0; i < VALUES.Length; i++)
                             {
-                                S_B.Append(Helper.GetFormatData(_NFV.GetValue(i).ToString(), _SE__A.Size, false, true));
+                                S_B.Append(Helper.GetFormatData(VALUES.GetValue(i).ToString(), STRUCT_ELMT.Size, false, true));
                             }
 
                         }
                         else
                         {
-                            Type _NFT = Serializer.GetFieldType(NEXT_FIELD);
-                            object[] _NFV = (object[])NEXT_FIELD.GetValue(V);
-                            for (int i = 0; i < _NFV.Length; i++)
+                            object[] VALUES = (object[])NEXT_FIELD.GetValue(V);
+                            for (int i = 0; i < VALUES.Length; i++)
                             {
-                                FieldInfo[] FL_I = _NFV[i].GetType().GetFields();
-                                foreach (FieldInfo fl in FL_I)
+                                FieldInfo[] FL_FIELDS = VALUES[i].GetType().GetFields();
+                                foreach (FieldInfo fl in FL_FIELDS)
                                 {
-                                    Type __S_T = Serializer.GetFieldType(fl);
-                                    string _name = fl.Name;
+                                    Type FL_TYPE = Serializer.GetFieldType(fl);
                                     object[] Att = fl.GetCustomAttributes(typeof(StructElementAttribute), false);
                                     if (Att != null && Att.Length > 0)
                                     {
-                                        foreach (Attribute _AI in Att)
+                                        foreach (Attribute ATTR_1 in Att)
                                         {
-                                            _SE__A = _AI as StructElementAttribute;
+                                            STRUCT_ELMT = ATTR_1 as StructElementAttribute;
 
-                                            if (_SE__A == null) continue;
-                                            if (__S_T.IsArray)
+                                            if (STRUCT_ELMT == null) continue;
+                                            if (FL_TYPE.IsArray)
                                             {
                                                 continue;
                                             }
 
-                                            S_B.Append(Helper.GetFormatData(fl.GetValue(_NFV[i]).ToString(), _SE__A.Size, true, true));
+                                            S_B.Append(Helper.GetFormatData(fl.GetValue(VALUES[i]).ToString(), STRUCT_ELMT.Size, true, true));
 
                                         }
                                     }
@@ -435,11 +433,11 @@ namespace FileReadWriterDAL
                     object[] Att_V = FIELDS[i].GetCustomAttributes(typeof(StructElementAttribute), false);
                     if (Att_V != null && Att_V.Length > 0)
                     {
-                        StructElementAttribute _SE__A = null;
-                        foreach (Attribute _A in Att_V)
+                        StructElementAttribute STRUCT_ELMT = null;
+                        foreach (Attribute ATTR in Att_V)
                         {
-                            _SE__A = _A as StructElementAttribute;
-                            if (_SE__A == null) continue;
+                            STRUCT_ELMT = ATTR as StructElementAttribute;
+                            if (STRUCT_ELMT == null) continue;
                         }
 
                      
@@ -450,8 +448,8 @@ namespace FileReadWriterDAL
                             if (NEXT_FIELD.GetElementType().IsPrimitive || NEXT_FIELD.GetElementType() == typeof(string))
                             {
 
-                                if (_SE__A.Occurs > 0)
-                                    n = Serializer.GetSizeOfArrayEntity(_SE__A.Occurs, _SE__A.Size);
+                                if (STRUCT_ELMT.Occurs > 0)
+                                    n = Serializer.GetSizeOfArrayEntity(STRUCT_ELMT.Occurs, STRUCT_ELMT.Size);
                                 else
                                 {
                                     try
@@ -467,11 +465,11 @@ namespace FileReadWriterDAL
                                     Array Ar = Array.CreateInstance(NEXT_FIELD.GetElementType(), n);
 
                                     FIELDS[i].SetValue(O, Ar);
-                                    INDEX_POSITION = INDEX_POSITION <= 0 ? _SE__A.Position : INDEX_POSITION;
+                                    INDEX_POSITION = INDEX_POSITION <= 0 ? STRUCT_ELMT.Position : INDEX_POSITION;
                                     for (int ip = 0; ip < Ar.Length; ip++)
                                     {
-                                        Ar.SetValue(Serializer.GetEnurableData(img_arr, INDEX_POSITION, _SE__A.Size), ip);
-                                        INDEX_POSITION += _SE__A.Size;
+                                        Ar.SetValue(Serializer.GetEnurableData(img_arr, INDEX_POSITION, STRUCT_ELMT.Size), ip);
+                                        INDEX_POSITION += STRUCT_ELMT.Size;
                                     }
                                     FIELDS[i].SetValue(O, Ar);
 
@@ -484,13 +482,13 @@ namespace FileReadWriterDAL
                         {
                             if (INDEX_POSITION > 0)
                             {
-                                Serializer.SetObjectDataByPosition(img_arr, NEXT_FIELD, O, _SE__A, ref FIELDS[i], INDEX_POSITION);
+                                Serializer.SetObjectDataByPosition(img_arr, NEXT_FIELD, O, STRUCT_ELMT, ref FIELDS[i], INDEX_POSITION);
 
-                                INDEX_POSITION += _SE__A.Size;
+                                INDEX_POSITION += STRUCT_ELMT.Size;
 
                             }
                             else
-                                Serializer.SetObjectData(img_arr, NEXT_FIELD, O, _SE__A, ref FIELDS[i], 0);
+                                Serializer.SetObjectData(img_arr, NEXT_FIELD, O, STRUCT_ELMT, ref FIELDS[i], 0);
                         }
                     }
                 }
