@@ -563,9 +563,6 @@ namespace DALFactory
             string clsName = d.GetType().Name;
             if (string.IsNullOrWhiteSpace(clsName))
                 return null;
-            int index = clsName.IndexOf("Info");
-            if (index > -1)
-                clsName = clsName.Substring(0, index);
             return (IGenericData<T>)Activator.CreateInstance(Assembly.Load(pathDAL).GetType(pathDAL + ".GenericConverterData`1").MakeGenericType(typeof(T)));
         }
 

@@ -20,9 +20,6 @@ namespace DALFactoryGeneric
             string clsName = d.GetType().Name;
             if (string.IsNullOrWhiteSpace(clsName))
                 return null;
-            int index = clsName.IndexOf("Info");
-            if (index > -1)
-                clsName = clsName.Substring(0, index);
             return new GenericConverterData<T>();
         }
     }

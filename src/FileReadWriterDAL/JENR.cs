@@ -234,7 +234,7 @@ namespace FileReadWriterDAL
             GenericData gData = new GenericData();
             Type mType = null;
             JENRInfo JENR = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeJENRInfo( out mType);
+            DataAccess.GetAssemblyTypeJENRInfo( out mType);
 
 
             if (mType == null)

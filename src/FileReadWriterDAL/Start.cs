@@ -186,7 +186,7 @@ namespace FileReadWriterDAL
 
             Type mType = null;
             StartInfo SI = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeStartInfo( out mType);
+            DataAccess.GetAssemblyTypeStartInfo( out mType);
 
 
             if (mType == null)

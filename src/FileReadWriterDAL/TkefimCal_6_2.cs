@@ -77,9 +77,8 @@ namespace FileReadWriterDAL
             HeaderInfo header = new HeaderInfo();
             GenericData gData = new GenericData();
             Type mType = null;
-            Assembly mAssembly = null;
 
-            mAssembly = DataAccess.GetAssemblyTypeTkefimCal_6_2(out mType);
+            DataAccess.GetAssemblyTypeTkefimCal_6_2(out mType);
 
             if (string.IsNullOrEmpty(FILE_PATH)  || mType == null)
                 return null;
@@ -191,7 +190,7 @@ namespace FileReadWriterDAL
             GenericData gData = new GenericData();
             Type mType = null;
             TkefimCalInfo_6_2 TCI = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeTkefimCal_6_2( out mType);
+            DataAccess.GetAssemblyTypeTkefimCal_6_2( out mType);
 
 
             if (mType == null)

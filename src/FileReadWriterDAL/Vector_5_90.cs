@@ -268,7 +268,7 @@ namespace FileReadWriterDAL
             GenericData gData = new GenericData();
             Type mType = null;
             VectorInfo_5_90 V90 = null;
-            Assembly mAssembly = DataAccess.GetAssemblyTypeVector90( out mType);
+            DataAccess.GetAssemblyTypeVector90( out mType);
 
 
             if (mType == null)
