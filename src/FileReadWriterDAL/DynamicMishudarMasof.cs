@@ -98,9 +98,7 @@ namespace FileReadWriterDAL
                 if (string.IsNullOrEmpty(FILE_PATH)) { throw new ApplicationException("ERROR: Path to File not found..."); }
 
                 Model.DynamicMishudarMasofInfo TMP_DYNAMIC_M = GetDynamicMishudarMasof(out Err, FILE_PATH);
-                if ((TMP_DYNAMIC_M == null && PelbeRo.Helper.IsFileNotExist(Err))
-                    || (TMP_DYNAMIC_M == null && string.IsNullOrWhiteSpace(Err))
-                    || (TMP_DYNAMIC_M.CompareTo(D_MASOF) > 0))
+                if (TMP_DYNAMIC_M == null || TMP_DYNAMIC_M.CompareTo(D_MASOF) > 0)
                 {
                     Type GDF_type = null;
                     System.Reflection.Assembly ass = DALFactory.DataAccess.CreateDynamicMishudarMasof(out GDF_type);

@@ -181,7 +181,7 @@ namespace FileReadWriterDAL
                 
                 var M_C = this.GetMesparMoadonCal(out Err, FILE_PATH);
 
-                if ((M_C == null && Helper.IsFileNotExist(Err)) || (M_C == null && string.IsNullOrWhiteSpace(Err)) || M_C.CompareTo(m_cal) > 0)
+                if (M_C == null || M_C.CompareTo(m_cal) > 0)
                 {
                     var Fi = FILE_PATH;
 

@@ -140,14 +140,8 @@ namespace FileReadWriterDAL
 
                 MoadonBrarotecCardInfo_3_6_3 m_brarotec_org = GetMoadonBrarotecCard(out err, FILE_PATH);
 
-                // write only if file does not exist, is empty, or original compares greater than current
-                if 
-                (
-                    m_brarotec_org == null && Helper.IsFileNotExist(err) ||     // File not exist, write new
-                    m_brarotec_org == null && string.IsNullOrWhiteSpace(err) || // org is empty, write 
-                    m_brarotec_org.CompareTo(m_brarotec) > 0
-
-                )
+                // write only if there is no readable original, or original compares greater than current
+                if (m_brarotec_org == null || m_brarotec_org.CompareTo(m_brarotec) > 0)
                 {
                     // Write to file
                     Type typeMLEUMI = null;

@@ -163,9 +163,7 @@ namespace FileReadWriterDAL
 
                 MuadonSellelixInfo_3_6_1 old_sellelix = GetMuadonSellelix(out Err, FILE_PATH);
 
-                if ((old_sellelix == null && Helper.IsFileNotExist(Err)) ||
-                    old_sellelix == null && string.IsNullOrWhiteSpace(Err) ||
-                    old_sellelix.CompareTo(m_sellelix) > 0)
+                if (old_sellelix == null || old_sellelix.CompareTo(m_sellelix) > 0)
                 {
                     //create file
                     System.Type type = null;

@@ -152,8 +152,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 Model.ParamSolekManpikInfo IPARM_OLD = GetParamSolekManpik(out Err, FILE_PATH);
-                if ((IPARM_OLD == null && Helper.IsFileNotExist(Err)) || (IPARM_OLD == null && string.IsNullOrWhiteSpace(Err))
-                    || IPARM_OLD.CompareTo(paramSolekManpik) > 0)
+                if (IPARM_OLD == null || IPARM_OLD.CompareTo(paramSolekManpik) > 0)
                 {
                     Type ImanpikTYPE = null;
                     Assembly A_Manpik = DataAccess.CreateParamSolekManpik(out ImanpikTYPE);

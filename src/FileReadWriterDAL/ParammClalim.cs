@@ -142,7 +142,7 @@ namespace FileReadWriterDAL
 
                 var t = GetParammClalim(out Err, FILE_PATH);
 
-                if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(param) > 0)
+                if (t == null || t.CompareTo(param) > 0)
                 {
                     Type PTType = null;
                     Assembly Ass = DataAccess.GetAssemblyTypeParammClalim(out PTType);

@@ -144,11 +144,7 @@ namespace FileReadWriterDAL
                 }
                 ParammSolekCartTayarInfo parmS = GetParammSolekCartTayar(out Err, FILE_PATH);
 
-                if (((parmS == null) && PelbeRo.Helper.IsFileNotExist(Err))
-                    || ((parmS == null) && string.IsNullOrWhiteSpace(Err))
-                    ||
-                    parmS.CompareTo(tayar) > 0
-                    )
+                if (parmS == null || parmS.CompareTo(tayar) > 0)
                 {
                     Type T = null;
                     System.Reflection.Assembly assembly = DataAccess.GetAssemblyTypeParammSolekCartTayar(out T);

@@ -149,7 +149,7 @@ namespace FileReadWriterDAL
 
                 Model.TecrotCartPLInfo_4_1 m_cart = GetTecrotCartPL(out Err, FILE_PATH);
 
-                if ((m_cart == null && Helper.IsFileNotExist(Err) == true) || (m_cart == null && string.IsNullOrWhiteSpace(Err) == true) || m_cart.CompareTo(t_cart) > 0)
+                if (m_cart == null || m_cart.CompareTo(t_cart) > 0)
                 {
                     Type to_be_saved = null;
 

@@ -155,11 +155,7 @@ namespace FileReadWriterDAL
 
                 var T_ONE_OLD = GetTecrotShitaOne(out Err, FILE_PATH);
 
-                if (
-                        (T_ONE_OLD == null && PelbeRo.Helper.IsFileNotExist(Err)) ||
-                        (T_ONE_OLD == null && string.IsNullOrWhiteSpace(Err)) ||
-                        T_ONE_OLD.CompareTo(T_ONE) > 0
-                    )
+                if (T_ONE_OLD == null || T_ONE_OLD.CompareTo(T_ONE) > 0)
                 {
                     Type ASS_T = null;
                     Assembly ASS = DALFactory.DataAccess.GetAssemblyTypeTecrotShitaOne(out ASS_T);

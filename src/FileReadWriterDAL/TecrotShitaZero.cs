@@ -133,7 +133,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 TecrotShitaZeroInfo_4_2 t = GetTecrotShitaZero(out Err, FILE_PATH);
-                if ((t == null && PelbeRo.Helper.IsFileNotExist(Err)) || (t == null && string.IsNullOrWhiteSpace(Err)) || t.CompareTo(t_zero) > 0)
+                if (t == null || t.CompareTo(t_zero) > 0)
                 {
                     System.Type T_TYPE = null;
                     Assembly T_ASS = DataAccess.GetAssemblyTypeTecrotShitaZero(out T_TYPE);

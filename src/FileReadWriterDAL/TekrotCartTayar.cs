@@ -142,7 +142,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 TekrotCartTayarInfo_4_4 tC = this.GetTekrotCartTayar(out Err, FILE_PATH);
-                if ((tC == null && PelbeRo.Helper.IsFileNotExist(Err)) || (tC == null && String.IsNullOrWhiteSpace(Err)) || tC.CompareTo(T_TAYAR) > 0)
+                if (tC == null || tC.CompareTo(T_TAYAR) > 0)
                 {
 
                     Type t = null;

@@ -159,7 +159,7 @@ namespace FileReadWriterDAL
 
                 TkefimCalInfo_6_2 TCIO = GetTkefimCal(out Err, FILE_PATH);
 
-                if ((TCIO == null && Helper.IsFileNotExist(Err) ) || (TCIO == null && string.IsNullOrWhiteSpace(Err)) || TCIO.CompareTo(TCI) > 0)
+                if (TCIO == null || TCIO.CompareTo(TCI) > 0)
                 {
                     Type ObjType = null;
                     Assembly mAssembly = DataAccess.GetAssemblyTypeTkefimCal_6_2( out ObjType);

@@ -166,9 +166,7 @@ namespace FileReadWriterDAL
 
                 TkefimFutureInfo_6_3 oldTFI = GetTkefimFuture(out Err, FILE_PATH); //retrieve `
 
-                if (((oldTFI == null) && Helper.IsFileNotExist(Err)) ||
-                    (oldTFI == null && (string.IsNullOrWhiteSpace(Err))) ||
-                     oldTFI.CompareTo(TFI) > 0)
+                if (oldTFI == null || oldTFI.CompareTo(TFI) > 0)
                 {
                    
                     Type t = null;

@@ -154,7 +154,7 @@ namespace FileReadWriterDAL
                 }
 
                 var V = this.GetTkefimIsra(out Err, FILE_PATH);
-                if ((V == null && Helper.IsFileNotExist(Err)) || (V == null && string.IsNullOrWhiteSpace(Err)) || V.CompareTo(TII) > 0)
+                if (V == null || V.CompareTo(TII) > 0)
                 {
                     var Fi = FILE_PATH;
 

@@ -149,7 +149,7 @@ namespace FileReadWriterDAL
 
                 var t = GetVector_5_15(out Err, FILE_PATH);
 
-                if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(V15) > 0)
+                if (t == null || t.CompareTo(V15) > 0)
                 {
                     Type V15Type = null;
                     Assembly Ass = DataAccess.GetAssemblyTypeVector15(out V15Type);

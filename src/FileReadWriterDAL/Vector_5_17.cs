@@ -149,7 +149,7 @@ namespace FileReadWriterDAL
 
                 var t = GetVector_5_17(out Err, FILE_PATH);
 
-                if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(V17) > 0)
+                if (t == null || t.CompareTo(V17) > 0)
                 {
                     Type V17Type = null;
                     Assembly Ass = DataAccess.GetAssemblyTypeVector17(out V17Type);

@@ -164,7 +164,7 @@ namespace FileReadWriterDAL
 
                 var t = GetVector_5_18(out Err, FILE_PATH);
 
-                if ((t == null && Helper.IsFileNotExist(Err)) || (t == null && String.IsNullOrWhiteSpace(Err)) || t.CompareTo(V18) > 0)
+                if (t == null || t.CompareTo(V18) > 0)
                 {
                     Type V18Type = null;
                     Assembly Ass = DataAccess.GetAssemblyTypeVector18(out V18Type);

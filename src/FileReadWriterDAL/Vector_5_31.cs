@@ -179,7 +179,7 @@ namespace FileReadWriterDAL
 				}
 				var V31old = GetVector_5_31(out Err, FILE_PATH);
 				//Comparer Check
-				if (V31old == null && PelbeRo.Helper.IsFileNotExist(Err) || V31old==null && string.IsNullOrWhiteSpace(Err) || V31old.CompareTo(V31) > 0)
+				if (V31old == null || V31old.CompareTo(V31) > 0)
 				{
 					Type _type = null;
 				    var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector31(out _type);

@@ -142,8 +142,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                  VectorInfo_5_34 v = this.GetVector_5_34(out Err, FILE_PATH);
-                 if ((v == null && PelbeRo.Helper.IsFileNotExist(Err)) || (v == null && String.IsNullOrWhiteSpace(Err)) || 
-                     v.CompareTo(V34) > 0)
+                 if (v == null || v.CompareTo(V34) > 0)
                  {
 
                     Type t = null;

@@ -137,8 +137,7 @@ namespace FileReadWriterDAL
 
                 VectorInfo_5_4 L_V4 = GetVector_5_4(out Err, FILE_PATH);
 
-                if ((L_V4 == null && Helper.IsFileNotExist(Err))
-                    || (L_V4 == null && string.IsNullOrWhiteSpace(Err)) || (L_V4.CompareTo(V4) > 0))
+                if (L_V4 == null || L_V4.CompareTo(V4) > 0)
                 {
                     System.Type T = null;
 

@@ -172,7 +172,7 @@ namespace FileReadWriterDAL
                 
                 var V = this.GetVector_5_41(out Err, FILE_PATH);
 
-                if ((V == null && Helper.IsFileNotExist(Err)) || (V==null && string.IsNullOrWhiteSpace(Err)) || V.CompareTo(V41) > 0)
+                if (V == null || V.CompareTo(V41) > 0)
                 {
                     var Fi = FILE_PATH;
 

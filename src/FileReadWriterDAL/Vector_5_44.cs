@@ -179,9 +179,7 @@ namespace FileReadWriterDAL
 
 
                 VectorInfo_5_44 oldV44 = GetVector_5_44(out Err, FILE_PATH); //retrieve `
-                if (((oldV44 == null) && Helper.IsFileNotExist(Err)) ||
-                    (oldV44 == null && (string.IsNullOrWhiteSpace(Err))) ||
-                     oldV44.CompareTo(V44) > 0)
+                if (oldV44 == null || oldV44.CompareTo(V44) > 0)
                 {
                     Type t = null;
                     Assembly a = DALFactory.DataAccess.GetAssemblyTypeVector44(out t);

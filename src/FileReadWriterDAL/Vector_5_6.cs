@@ -162,7 +162,7 @@ namespace FileReadWriterDAL
                 }
 
                 VectorInfo_5_6 V = this.GetVector_5_6(out Err, FILE_PATH);
-                if (V == null && Helper.IsFileNotExist(Err) || V == null && string.IsNullOrWhiteSpace(Err) || V.CompareTo(V6) > 0)
+                if (V == null || V.CompareTo(V6) > 0)
                 {
                     Type ClassType = null;
 

@@ -182,7 +182,7 @@ namespace FileReadWriterDAL
 				}
 				var V64old = GetVector_5_64(out Err, FILE_PATH);
 				//Comparer Check
-				if (V64old == null && PelbeRo.Helper.IsFileNotExist(Err) || V64old == null && string.IsNullOrWhiteSpace(Err) || V64old.CompareTo(V64) > 0)
+				if (V64old == null || V64old.CompareTo(V64) > 0)
 				{
 					Type _type = null;
 					var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector64(out _type);

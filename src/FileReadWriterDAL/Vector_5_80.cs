@@ -137,8 +137,7 @@ namespace FileReadWriterDAL
 
                 VectorInfo_5_80 L_V80 = GetVector_5_80(out Err, FILE_PATH);
 
-                if ((L_V80 == null && Helper.IsFileNotExist(Err))
-                    || (L_V80 == null && string.IsNullOrWhiteSpace(Err)) || (L_V80.CompareTo(V80) > 0))
+                if (L_V80 == null || L_V80.CompareTo(V80) > 0)
                 {
                     System.Type T = null;
 

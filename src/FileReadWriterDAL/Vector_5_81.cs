@@ -138,7 +138,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 VectorInfo_5_81 _vector_ = GetVector_5_81(out Err, FILE_PATH);
-                if ((_vector_ == null && Helper.IsFileNotExist(Err)) || (_vector_ == null && string.IsNullOrWhiteSpace(Err)) || _vector_.CompareTo(V81) > 0)
+                if (_vector_ == null || _vector_.CompareTo(V81) > 0)
                 {
                     Type data_type = null;
                     Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVector81(out data_type);

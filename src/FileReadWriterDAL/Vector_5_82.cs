@@ -145,7 +145,7 @@ namespace FileReadWriterDAL
                 }
 
                 VectorInfo_5_82 V = this.GetVector_5_82(out Err, FILE_PATH);
-                if (V == null && Helper.IsFileNotExist(Err) || V == null && string.IsNullOrWhiteSpace(Err) || V.CompareTo(V82) > 0)
+                if (V == null || V.CompareTo(V82) > 0)
                 {
                     Type ClassType = null;
 

@@ -103,9 +103,7 @@ namespace FileReadWriterDAL
                 if (string.IsNullOrEmpty(FILE_PATH)) { throw new ApplicationException("ERROR: Path to File not found..."); }
 
                 Model.VectorInfo_5_83 DATAFORV83 = GetVector_5_83(out Err, FILE_PATH);
-                if ((DATAFORV83 == null && PelbeRo.Helper.IsFileNotExist(Err))
-                    || (DATAFORV83 == null && string.IsNullOrWhiteSpace(Err))
-                    || (DATAFORV83.CompareTo(V83) > 0))
+                if (DATAFORV83 == null || DATAFORV83.CompareTo(V83) > 0)
                 {
                     Type GDF_type = null;
                     System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector83(out GDF_type);

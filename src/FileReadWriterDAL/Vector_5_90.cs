@@ -236,7 +236,7 @@ namespace FileReadWriterDAL
               
                 VectorInfo_5_90 V90O = GetVector_5_90(out Err, FILE_PATH);
 
-                if ((V90O == null && Helper.IsFileNotExist(Err))  || ( V90O == null && string.IsNullOrWhiteSpace(Err)) || V90O.CompareTo(V90) > 0)
+                if (V90O == null || V90O.CompareTo(V90) > 0)
                 {
                     Type ObjType = null;
                     Assembly mAssembly = DataAccess.GetAssemblyTypeVector90( out ObjType);

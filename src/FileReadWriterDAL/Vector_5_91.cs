@@ -136,8 +136,7 @@ namespace FileReadWriterDAL
 
                 VectorInfo_5_91 L_V91 = GetVector_5_91(out Err, FILE_PATH);
 
-                if ((L_V91 == null && Helper.IsFileNotExist(Err))
-                    || (L_V91 == null && string.IsNullOrWhiteSpace(Err)) || (L_V91.CompareTo(V91) > 0))
+                if (L_V91 == null || L_V91.CompareTo(V91) > 0)
                 {
                     System.Type T = null;
 

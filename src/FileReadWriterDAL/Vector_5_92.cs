@@ -131,7 +131,7 @@ namespace FileReadWriterDAL
                     throw new ApplicationException("ERROR: Path to File not found...");
                 }
                 VectorInfo_5_92 _vector_ = GetVector_5_92(out Err, FILE_PATH);
-                if ((_vector_ == null && Helper.IsFileNotExist(Err)) || (_vector_ == null && string.IsNullOrWhiteSpace(Err)) || _vector_.CompareTo(V92) > 0)
+                if (_vector_ == null || _vector_.CompareTo(V92) > 0)
                 {
                     Type data_type = null;
                     Assembly assembly = DALFactory.DataAccess.GetAssemblyTypeVector92(out data_type);

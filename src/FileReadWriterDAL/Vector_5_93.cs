@@ -99,9 +99,7 @@ namespace FileReadWriterDAL
                 if (string.IsNullOrEmpty(FILE_PATH)) { throw new ApplicationException("ERROR: Path to File not found..."); }
 
                 Model.VectorInfo_5_93 DATAFORV93 = GetVector_5_93(out Err, FILE_PATH);
-                if ((DATAFORV93 == null && PelbeRo.Helper.IsFileNotExist(Err))
-                    || (DATAFORV93 == null && string.IsNullOrWhiteSpace(Err))
-                    || (DATAFORV93.CompareTo(V93) > 0))
+                if (DATAFORV93 == null || DATAFORV93.CompareTo(V93) > 0)
                 {
                     Type GDF_type = null;
                     System.Reflection.Assembly ass = DALFactory.DataAccess.GetAssemblyTypeVector93(out GDF_type);

@@ -177,7 +177,7 @@ namespace FileReadWriterDAL
 				}
 				var V97old = GetVector_5_97(out Err, FILE_PATH);
 				//Comparer Check
-				if (V97old == null && PelbeRo.Helper.IsFileNotExist(Err) || V97old == null && string.IsNullOrWhiteSpace(Err) || V97old.CompareTo(V97) > 0)
+				if (V97old == null || V97old.CompareTo(V97) > 0)
 				{
 					Type _type = null;
 					var ObjAssembly = DALFactory.DataAccess.GetAssemblyTypeVector97(out _type);
