@@ -845,7 +845,7 @@ namespace Model
         [StructSerializer.StructElement(Size = 4)]
         public String filler = string.Empty;			// 4
         [StructSerializer.StructElement(Size = 10, IsNumeric = true)]
-        public String pp_status;			// 10
+        public String pp_status = string.Empty;			// 10
         [StructSerializer.StructElement(Size = 2)]
         public Int32 transmit_hour;			// 2
         [StructSerializer.StructElement(Size = 2)]

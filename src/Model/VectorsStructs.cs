@@ -444,6 +444,7 @@ namespace Model
 
                 if (this.header.CompareTo(other.header) == 0 &&
                     this.no_entries.CompareTo(other.no_entries) == 0 &&
+                    this.future_manpik_vec_gen.CompareTo(other.future_manpik_vec_gen) == 0 &&
                     Serializer.Ch_Obj<Repetitions_5_41>(this.repeat, other.repeat) == 0
                     )
                     return 0;

@@ -58,12 +58,12 @@ namespace ModelInsideData
                     && SizeOfNegBlock.CompareTo(other.SizeOfNegBlock) == 0
                     && ShowError.CompareTo(other.ShowError) == 0
                     && DuplicateDeal.CompareTo(other.DuplicateDeal) == 0
-                    && PrintDescription.CompareTo(other.PrintDescription) == 0
+                    && string.Compare(PrintDescription, other.PrintDescription) == 0
                     && ConnectByType.CompareTo(other.ConnectByType) == 0
-                    && Address.CompareTo(other.Address) == 0
+                    && string.Compare(Address, other.Address) == 0
                     && TcpipPort.CompareTo(other.TcpipPort) == 0
                     && ConnectByTypeBackUp.CompareTo(other.ConnectByTypeBackUp) == 0
-                    && AddressBackUp.CompareTo(other.AddressBackUp) == 0
+                    && string.Compare(AddressBackUp, other.AddressBackUp) == 0
                     && TcpipPortBackUp.CompareTo(other.TcpipPortBackUp) == 0
                     && AutoSetDateTime.CompareTo(other.AutoSetDateTime) == 0)
                     return 0;
